@@ -1,0 +1,15 @@
+using BeldeLio.Core.Utilisateurs;
+
+namespace BeldeLio.Data.LocalStorage.Utilisateurs
+{
+    /// <summary>
+    /// Has only an empty constructor and keeps no state.
+    /// </summary>
+    public class UtilisateurDataLocal : IUtilisateurDataLocal
+    {
+        public UtilisateurDataLocal()
+        {
+
+        }
+    }
+}

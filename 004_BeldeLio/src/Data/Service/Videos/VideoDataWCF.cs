@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using BeldeLio.Data.Service.ServiceBeldeLioSOAP;
+using BeldeLio.SrvMetier.Core.Videos;
+
+namespace BeldeLio.Data.Service.Videos
+{
+    public class VideoDataWCF : IVideoDataWCF
+    {
+        public VideoDataWCF()
+        {
+            GestionCreationService.ServiceSoapMobile = GestionCreationService.Instance.CreateService();
+        }
+
+        #region GetVideos
+
+        public event EventHandler OnGetVideosByUtilisateurIdCompleted;
+
+        public void GetVideosByUtilisateurIdAsync(int __UtilisateurId)
+        {
+            GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdCompleted -= new EventHandler<GetVideosByUtilisateurIdCompletedEventArgs>(GetVideosByUtilisateurIdCompleted);
+            GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdCompleted += new EventHandler<GetVideosByUtilisateurIdCompletedEventArgs>(GetVideosByUtilisateurIdCompleted);
+            GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdAsync(__UtilisateurId);
+        }
+
+        public void GetVideosByUtilisateurIdCompleted(object sender, GetVideosByUtilisateurIdCompletedEventArgs e)
+        {
+            try
+            {
+                List<Video> __videos = null;
+                if (e != null && e.Result != null)
+                {
+                    Video[] __videoArray = e.Result;
+                    __videos = __videoArray.ToList();
+                } 
+
+                if (OnGetVideosByUtilisateurIdCompleted != null)
+                {
+                    OnGetVideosByUtilisateurIdCompleted(__videos, e);
+                    GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdCompleted -= new EventHandler<GetVideosByUtilisateurIdCompletedEventArgs>(GetVideosByUtilisateurIdCompleted);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (OnGetVideosByUtilisateurIdCompleted != null)
+                {
+                    OnGetVideosByUtilisateurIdCompleted(ex, e);
+                    GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdCompleted -= new EventHandler<GetVideosByUtilisateurIdCompletedEventArgs>(GetVideosByUtilisateurIdCompleted);
+                }
+            }
+        }
+
+
+        #endregion
+
+        #region POST/PUT
+
+        
+        public event EventHandler OnNombreVideosModifieCompleted;
+        
+        public void NombreVideosModifieAsync(
+            int __utilisateurId, int __nombreVideos)
+        {
+            GestionCreationService.ServiceSoapMobile.NombreVideosModifieCompleted += new EventHandler<NombreVideosModifieCompletedEventArgs>(NombreVideosModifieCompleted);
+            GestionCreationService.ServiceSoapMobile.NombreVideosModifieAsync(__utilisateurId, __nombreVideos);
+        }
+        
+        public void NombreVideosModifieCompleted(object sender, NombreVideosModifieCompletedEventArgs e)
+        {
+            try
+            {
+                bool __succes = false;
+                if (e != null)
+                {
+                    __succes = e.Result;
+                }
+
+                if (OnNombreVideosModifieCompleted != null)
+                {
+                    OnNombreVideosModifieCompleted(__succes, e);
+                    GestionCreationService.ServiceSoapMobile.NombreVideosModifieCompleted -= new EventHandler<NombreVideosModifieCompletedEventArgs>(NombreVideosModifieCompleted);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (OnNombreVideosModifieCompleted != null)
+                {
+                    OnNombreVideosModifieCompleted(ex, e);
+                    GestionCreationService.ServiceSoapMobile.NombreVideosModifieCompleted -= new EventHandler<NombreVideosModifieCompletedEventArgs>(NombreVideosModifieCompleted);
+                }
+            }
+        }
+        
+        public event EventHandler OnSaveVideoCompleted;
+        
+        public void SaveVideoAsync(
+            Video __video)
+        {
+            GestionCreationService.ServiceSoapMobile.SaveVideoCompleted += new EventHandler<SaveVideoCompletedEventArgs>(SaveVideoCompleted);
+            GestionCreationService.ServiceSoapMobile.SaveVideoAsync(__video, true);
+        }
+        
+        public void SaveVideoCompleted(object sender, SaveVideoCompletedEventArgs e)
+        {
+            try
+            {
+                bool __succes = false;
+                if (e != null)
+                {
+                    __succes = e.Result;
+                }
+
+                if (OnSaveVideoCompleted != null)
+                {
+                    OnSaveVideoCompleted(__succes, e);
+                    GestionCreationService.ServiceSoapMobile.SaveVideoCompleted -= new EventHandler<SaveVideoCompletedEventArgs>(SaveVideoCompleted);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (OnSaveVideoCompleted != null)
+                {
+                    OnSaveVideoCompleted(ex, e);
+                    GestionCreationService.ServiceSoapMobile.SaveVideoCompleted -= new EventHandler<SaveVideoCompletedEventArgs>(SaveVideoCompleted);
+                }
+            }
+        }
+        
+        public event EventHandler OnDeleteVideoCompleted;
+        
+        public void DeleteVideoAsync(
+            Video __Video)
+        {
+            GestionCreationService.ServiceSoapMobile.DeleteVideoCompleted += new EventHandler<DeleteVideoCompletedEventArgs>(DeleteVideoCompleted);
+            GestionCreationService.ServiceSoapMobile.DeleteVideoAsync(__Video, true);
+        }
+        
+        public void DeleteVideoCompleted(object sender, DeleteVideoCompletedEventArgs e)
+        {
+            try
+            {
+                bool __succes = false;
+                if (e != null)
+                {
+                    __succes = e.Result;
+                }
+
+                if (OnDeleteVideoCompleted != null)
+                {
+                    OnDeleteVideoCompleted(__succes, e);
+                    GestionCreationService.ServiceSoapMobile.DeleteVideoCompleted -= new EventHandler<DeleteVideoCompletedEventArgs>(DeleteVideoCompleted);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (OnDeleteVideoCompleted != null)
+                {
+                    OnDeleteVideoCompleted(ex, e);
+                    GestionCreationService.ServiceSoapMobile.DeleteVideoCompleted -= new EventHandler<DeleteVideoCompletedEventArgs>(DeleteVideoCompleted);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
