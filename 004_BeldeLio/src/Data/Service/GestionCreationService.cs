@@ -40,7 +40,7 @@ namespace BeldeLio.Data.Service
         public ServiceSOAPBeldeLioClient CreateService()
         {
             if (_service == null)
-                _service = new ServiceSOAPBeldeLioClient(new BasicHttpBinding(), new EndpointAddress("http://mobile.example/BeldeLio/Services/ServiceSOAPBeldeLio.svc"));
+                _service = new ServiceSOAPBeldeLioClient(new BasicHttpBinding(), new EndpointAddress(System.Environment.GetEnvironmentVariable("BELDELIO_SERVICE_URL") ?? "http://mobile.example/BeldeLio/Services/ServiceSOAPBeldeLio.svc"));
 
             if (_service.State == CommunicationState.Closed)
                 _service.Open();

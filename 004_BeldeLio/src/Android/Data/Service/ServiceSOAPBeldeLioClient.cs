@@ -1,4 +1,4 @@
-namespace BeldeLio.Android.Data.Service {
+namespace BeldeLio.Data.Service.ServiceBeldeLioSOAP {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public class ServiceSOAPBeldeLioClient : System.ServiceModel.ClientBase<IServiceSOAPBeldeLio>, IServiceSOAPBeldeLio {

@@ -1,3 +1,5 @@
+using BeldeLio.Data.Service.ServiceBeldeLioSOAP;
+
 namespace BeldeLio.Data.Service.Utilisateurs
 {
     /// <summary>

@@ -1,0 +1,6 @@
+namespace BeldeLio.Data.Service.Utilisateurs
+{
+    public interface ICompteUtilisateurDataWCF
+    {
+    }
+}
