@@ -1,0 +1,7 @@
+// Stand-in of Android.Graphics.Bitmap.
+namespace Android.Graphics
+{
+    public class Bitmap
+    {
+    }
+}
