@@ -1,4 +1,4 @@
-using BeldeLio.Core.Utilisateurs;
+using BeldeLio.Core.Utilisateur;
 
 namespace BeldeLio.Data.LocalStorage.Utilisateurs
 {

@@ -286,7 +286,7 @@ namespace BeldeLio.Data.Videos
         public event EventHandler OnSaveVideoCompleted;
         /// <summary>
         /// Offline, nothing is saved at all, not even locally, and no event is raised. Online, the
-        /// local row is saved first and only a video in the Termine state is uploaded.
+        /// local row is saved first and only a video in the EnvoiTermine state is uploaded.
         /// </summary>
         public void SaveVideo(VideoMobile __videoMobile)
         {            
@@ -295,7 +295,7 @@ namespace BeldeLio.Data.Videos
             {
                 _videoMobile = __videoMobile;
                 SauvegardeDonneesVideoLocal(_videoMobile);
-                if (_videoMobile.EtatVideo == EnumRetourEnvoiVideo.Termine)
+                if (_videoMobile.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine)
                 {
                     //Enregistrer la vidéo sur le serveur
                     videoDataWCF.OnSaveVideoCompleted += new System.EventHandler(SaveVideoCompleted);

@@ -1,0 +1,6 @@
+namespace BeldeLio.Data.Utilisateurs
+{
+    public interface ICompteUtilisateurData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BeldeLio.Data.LocalStorage.Parametres
+{
+    public interface IParametreDataLocal
+    {
+    }
+}

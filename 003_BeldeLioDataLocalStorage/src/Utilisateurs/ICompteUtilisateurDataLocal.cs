@@ -1,0 +1,6 @@
+namespace BeldeLio.Data.LocalStorage.Utilisateurs
+{
+    public interface ICompteUtilisateurDataLocal
+    {
+    }
+}
