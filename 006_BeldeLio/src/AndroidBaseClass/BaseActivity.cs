@@ -13,9 +13,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Webkit;
 using Android.Support.V4.Widget;
-using BeldeLio.iOS.Metier.AccesInformations;
 using BeldeLio.iOS.Metier.Classes;
-using BeldeLio.Core.ReceptionMessageServeur;
 using BeldeLio.Core.Traductions;
 using Android.Content;
 using Android.Provider;
@@ -25,8 +23,6 @@ using Android.Database;
 using Android.Support.V4.App;
 using Android.Support.V4.View;
 using BeldeLio.Android.UI.Fragments;
-using BeldeLio.Core.Metier;
-using BeldeLio.iOS.Metier.EnvoiMessageServeur;
 using BeldeLio.UI.Android.Classes;
 
 namespace AndroidBaseClass

@@ -13,7 +13,6 @@ using Android.Views.Animations;
 using Android.Graphics;
 using BeldeLio.Core.Traductions;
 using BeldeLio.Android.UI.Classes;
-using BeldeLio.iOS.Metier.AccesInformations;
 using Android.Support.V4.App;
 
 namespace AndroidBaseClass

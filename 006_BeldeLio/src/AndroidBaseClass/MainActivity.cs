@@ -12,11 +12,9 @@ using Android.Support.V4.Widget;
 using BeldeLio.Android.UI;
 using BeldeLio.Android.UI.Classes;
 using BeldeLio.Android.UI.Fragments;
-using BeldeLio.iOS.Metier.AccesInformations;
 using BeldeLio.Core.Traductions;
 using Android.Support.V4.View;
 using AndroidBaseClass;
-using BeldeLio.Core.Exceptions;
 
 namespace AndroidBaseClass
 {

@@ -11,11 +11,8 @@ using Android.App;
 using BeldeLio.Core.Traductions;
 using BeldeLio.Android.UI.Fragments;
 using Android.Views.Animations;
-using BeldeLio.Core.MultiPlateforme.Classes;
 using BeldeLio.iOS.Metier.Classes;
-using BeldeLio.iOS.Metier.EnvoiMessageServeur;
 using BeldeLio.UI.Android.Classes;
-using BeldeLio.Core.Metier;
 
 namespace BeldeLio.Android.UI
 {
@@ -159,7 +156,7 @@ namespace BeldeLio.Android.UI
 				var indexPosition = e.Position + 1;
 				switch (indexPosition)
 				{
-					case (int)OutilsMenu.enumNomMenu.LancerPitch:
+					case (int)EnumPageMenu.NouveauPitch + 1:
 						if (ContextApplication.FragmentAAfficher != typeof(CameraFragment))
 						{
 							ContextApplication.FragmentAAfficher = typeof(CameraFragment);
@@ -170,7 +167,7 @@ namespace BeldeLio.Android.UI
 						}
 		
 						break;
-					case (int)OutilsMenu.enumNomMenu.MonCompte:
+					case (int)EnumPageMenu.Compte + 1:
 						if (ContextApplication.FragmentAAfficher != typeof(CompteFragment))
 						{
 							ContextApplication.FragmentAAfficher = typeof(CompteFragment);
@@ -180,7 +177,7 @@ namespace BeldeLio.Android.UI
 							_flagChangerFragment = false;
 						}
 						break;
-					case (int)OutilsMenu.enumNomMenu.MesPitchs:
+					case (int)EnumPageMenu.MesPitchs + 1:
 						if (ContextApplication.FragmentAAfficher != typeof(MesPitchsFragment))
 						{
 							ContextApplication.FragmentAAfficher = typeof(MesPitchsFragment);

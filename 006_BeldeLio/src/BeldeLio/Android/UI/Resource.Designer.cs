@@ -623,6 +623,53 @@ namespace BeldeLio.Android.UI
 			// aapt resource value: 0x7f020064
 			public const int Stop_Sombre = 2130837604;
 			
+			// aapt resource value: 0x7f020066
+			public const int IconeFBOff = 2130837606;
+			// aapt resource value: 0x7f020067
+			public const int IconeFBOn = 2130837607;
+			// aapt resource value: 0x7f020068
+			public const int IconeMailOff = 2130837608;
+			// aapt resource value: 0x7f020069
+			public const int IconeMailOn = 2130837609;
+			// aapt resource value: 0x7f02006a
+			public const int IconePartageGenerique = 2130837610;
+			// aapt resource value: 0x7f02006b
+			public const int IconePartageGeneriqueOff = 2130837611;
+			// aapt resource value: 0x7f02006c
+			public const int IconeSmsOff = 2130837612;
+			// aapt resource value: 0x7f02006d
+			public const int IconeSmsOn = 2130837613;
+			// aapt resource value: 0x7f02006e
+			public const int IconeTwitterOff = 2130837614;
+			// aapt resource value: 0x7f02006f
+			public const int IconeTwitterOn = 2130837615;
+			// aapt resource value: 0x7f020070
+			public const int arroweback = 2130837616;
+			// aapt resource value: 0x7f020071
+			public const int btnCrayon = 2130837617;
+			// aapt resource value: 0x7f020072
+			public const int btnPeNetOff = 2130837618;
+			// aapt resource value: 0x7f020073
+			public const int btnPeNetOn = 2130837619;
+			// aapt resource value: 0x7f020074
+			public const int btn_pause = 2130837620;
+			// aapt resource value: 0x7f020075
+			public const int btn_play = 2130837621;
+			// aapt resource value: 0x7f020076
+			public const int btn_rec_video = 2130837622;
+			// aapt resource value: 0x7f020077
+			public const int btn_stop_video = 2130837623;
+			// aapt resource value: 0x7f020078
+			public const int chiffre_1 = 2130837624;
+			// aapt resource value: 0x7f020079
+			public const int chiffre_2 = 2130837625;
+			// aapt resource value: 0x7f02007a
+			public const int chiffre_3 = 2130837626;
+			// aapt resource value: 0x7f02007b
+			public const int icon = 2130837627;
+			// aapt resource value: 0x7f02007c
+			public const int logo_essai_ai_beldelio = 2130837628;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -984,6 +1031,109 @@ namespace BeldeLio.Android.UI
 			// aapt resource value: 0x7f0a006f
 			public const int webview = 2131361903;
 			
+			// aapt resource value: 0x7f0a0074
+			public const int FLVisualisation = 2131361908;
+			// aapt resource value: 0x7f0a0075
+			public const int ItemMenu_ivPage = 2131361909;
+			// aapt resource value: 0x7f0a0076
+			public const int ItemMenu_tvNomPage = 2131361910;
+			// aapt resource value: 0x7f0a0077
+			public const int LLBasVisualisation = 2131361911;
+			// aapt resource value: 0x7f0a0078
+			public const int LLHautVisualisation = 2131361912;
+			// aapt resource value: 0x7f0a0079
+			public const int action_deconnexion = 2131361913;
+			// aapt resource value: 0x7f0a007a
+			public const int action_rechargement = 2131361914;
+			// aapt resource value: 0x7f0a007b
+			public const int btnCopyLink = 2131361915;
+			// aapt resource value: 0x7f0a007c
+			public const int btnCreation = 2131361916;
+			// aapt resource value: 0x7f0a007d
+			public const int btnCreationCompte = 2131361917;
+			// aapt resource value: 0x7f0a007e
+			public const int btnEnvoyerMotDePasseOublie = 2131361918;
+			// aapt resource value: 0x7f0a007f
+			public const int btnEnvoyerVideo = 2131361919;
+			// aapt resource value: 0x7f0a0080
+			public const int btnFacebook = 2131361920;
+			// aapt resource value: 0x7f0a0081
+			public const int btnFacebookConnexion = 2131361921;
+			// aapt resource value: 0x7f0a0082
+			public const int btnLoggin_SeConnecter = 2131361922;
+			// aapt resource value: 0x7f0a0083
+			public const int btnMail = 2131361923;
+			// aapt resource value: 0x7f0a0084
+			public const int btnMotDePasseOublie = 2131361924;
+			// aapt resource value: 0x7f0a0085
+			public const int btnNouveauPitch = 2131361925;
+			// aapt resource value: 0x7f0a0086
+			public const int btnPartageGlobal = 2131361926;
+			// aapt resource value: 0x7f0a0087
+			public const int btnPeNet = 2131361927;
+			// aapt resource value: 0x7f0a0088
+			public const int btnPlayStopSon = 2131361928;
+			// aapt resource value: 0x7f0a0089
+			public const int btnRecStop = 2131361929;
+			// aapt resource value: 0x7f0a008a
+			public const int btnRefaireVideo = 2131361930;
+			// aapt resource value: 0x7f0a008b
+			public const int btnSms = 2131361931;
+			// aapt resource value: 0x7f0a008c
+			public const int btnTwitter = 2131361932;
+			// aapt resource value: 0x7f0a008d
+			public const int btnValidation = 2131361933;
+			// aapt resource value: 0x7f0a008e
+			public const int content_frame = 2131361934;
+			// aapt resource value: 0x7f0a008f
+			public const int drawer_layout = 2131361935;
+			// aapt resource value: 0x7f0a0090
+			public const int etLoggin_UserLogin = 2131361936;
+			// aapt resource value: 0x7f0a0091
+			public const int etLoggin_UserPassword = 2131361937;
+			// aapt resource value: 0x7f0a0092
+			public const int framePreviewCamera = 2131361938;
+			// aapt resource value: 0x7f0a0093
+			public const int imageViewChiffreImpair = 2131361939;
+			// aapt resource value: 0x7f0a0094
+			public const int imageViewChiffrePair = 2131361940;
+			// aapt resource value: 0x7f0a0095
+			public const int imgView = 2131361941;
+			// aapt resource value: 0x7f0a0096
+			public const int lblDecompteTemps = 2131361942;
+			// aapt resource value: 0x7f0a0097
+			public const int left_drawer = 2131361943;
+			// aapt resource value: 0x7f0a0098
+			public const int libelleDescription = 2131361944;
+			// aapt resource value: 0x7f0a0099
+			public const int libelleNbCaracteresRestant = 2131361945;
+			// aapt resource value: 0x7f0a009a
+			public const int linearLayoutbas = 2131361946;
+			// aapt resource value: 0x7f0a009b
+			public const int lsvMesPitchs = 2131361947;
+			// aapt resource value: 0x7f0a009c
+			public const int scrollViewBtnsPartage = 2131361948;
+			// aapt resource value: 0x7f0a009d
+			public const int tbEmail = 2131361949;
+			// aapt resource value: 0x7f0a009e
+			public const int tbdescriptionPopup = 2131361950;
+			// aapt resource value: 0x7f0a009f
+			public const int txbConfirmationMdp = 2131361951;
+			// aapt resource value: 0x7f0a00a0
+			public const int txbEmail = 2131361952;
+			// aapt resource value: 0x7f0a00a1
+			public const int txbMdp = 2131361953;
+			// aapt resource value: 0x7f0a00a2
+			public const int txbNom = 2131361954;
+			// aapt resource value: 0x7f0a00a3
+			public const int txbPrenom = 2131361955;
+			// aapt resource value: 0x7f0a00a4
+			public const int txtViewConnexionMotDePasseOublie = 2131361956;
+			// aapt resource value: 0x7f0a00a5
+			public const int visualisationVideo = 2131361957;
+			// aapt resource value: 0x7f0a00a6
+			public const int webViewVisualisation = 2131361958;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1103,12 +1253,53 @@ namespace BeldeLio.Android.UI
 			// aapt resource value: 0x7f03001d
 			public const int VisualisationLayout = 2130903069;
 			
+			// aapt resource value: 0x7f03001e
+			public const int Camera = 2130903070;
+			// aapt resource value: 0x7f03001f
+			public const int CreationCompte = 2130903071;
+			// aapt resource value: 0x7f030020
+			public const int FragmentCompte = 2130903072;
+			// aapt resource value: 0x7f030021
+			public const int ItemMenu = 2130903073;
+			// aapt resource value: 0x7f030022
+			public const int LytConnexionCompte = 2130903074;
+			// aapt resource value: 0x7f030023
+			public const int Main = 2130903075;
+			// aapt resource value: 0x7f030024
+			public const int MesPitchs = 2130903076;
+			// aapt resource value: 0x7f030025
+			public const int MonPitch = 2130903077;
+			// aapt resource value: 0x7f030026
+			public const int MotDePasseOublie = 2130903078;
+			// aapt resource value: 0x7f030027
+			public const int Popup_Description = 2130903079;
+			// aapt resource value: 0x7f030028
+			public const int Visualisation = 2130903080;
+			// aapt resource value: 0x7f030029
+			public const int action_bar = 2130903081;
+			
 			static Layout()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Layout()
+			{
+			}
+		}
+		
+		public class Mipmap
+		{
+			
+			// aapt resource value: 0x7f0b0000
+			public const int Icone_de_retour_normal = 2131427328;
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
 			{
 			}
 		}

@@ -3,11 +3,6 @@ using BeldeLio.Metier.Classes;
 using Android.Content;
 using Android.Net;
 
-using BeldeLio.Android.Metier.Classes;
-using BeldeLio.Android.Core.Classes;
-
-using BeldeLio.Android.Core.Parametre.Static;
-
 namespace BeldeLio.Android.UI.Classes
 {
     public class Outils

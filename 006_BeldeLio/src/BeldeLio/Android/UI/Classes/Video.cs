@@ -10,7 +10,6 @@ using Android.Content;
 using System.ComponentModel;
 using BeldeLio.Core.Traductions;
 using BeldeLio.Metier.Videos;
-using BeldeLio.Core.Utilitaires;
 
 namespace BeldeLio.Android.UI.Classes
 {
@@ -190,14 +189,14 @@ namespace BeldeLio.Android.UI.Classes
 					retourEnvoiVideo = videoMetier.EnvoyerVideoEnregistre(_videoAEnvoyer);
 				}
 
-				// Connection errors and a speed limit are treated as retryable; success and a bad
-				// HTTP request are both final and go to the notification step.
-				if (retourEnvoiVideo == EnumRetourEnvoiVideo.ErreurDeConnexion || retourEnvoiVideo == EnumRetourEnvoiVideo.LimiteVitesseDepassee)
+				// No network and a reached quota are treated as retryable; success and an error
+				// are both final and go to the notification step.
+				if (retourEnvoiVideo == EnumRetourEnvoiVideo.PasDeNet || retourEnvoiVideo == EnumRetourEnvoiVideo.QuotaAtteint)
 				{
 					GestionRenvoiVideos();
 				}
 
-				else if (retourEnvoiVideo == EnumRetourEnvoiVideo.Success || retourEnvoiVideo == EnumRetourEnvoiVideo.HttpRequeteErrone)
+				else if (retourEnvoiVideo == EnumRetourEnvoiVideo.EnvoiTermine || retourEnvoiVideo == EnumRetourEnvoiVideo.Erreur)
 				{
 					EnvoiNotificationVimeo(retourEnvoiVideo);
 				}

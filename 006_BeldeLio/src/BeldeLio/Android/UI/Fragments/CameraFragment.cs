@@ -14,9 +14,6 @@ using BeldeLio.Android.UI.Classes;
 using AndroidBaseClass;
 using BeldeLio.Core.Traductions;
 using System.Diagnostics;
-using BeldeLio.Core.Projet;
-using BeldeLio.Core.Utilitaires;
-using BeldeLio.Metier.Projet;
 
 namespace BeldeLio.Android.UI.Fragments
 {

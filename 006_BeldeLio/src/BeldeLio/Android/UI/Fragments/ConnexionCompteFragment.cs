@@ -32,7 +32,6 @@ namespace BeldeLio.Android.UI.Fragments
   using AndroidBaseClass;
   using System.Diagnostics;
   using BeldeLio.Android.UI.Classes;
-  using BeldeLio.Client.Metier.Classes;
   using BeldeLio.Core.Traductions;
 
   /// <summary>

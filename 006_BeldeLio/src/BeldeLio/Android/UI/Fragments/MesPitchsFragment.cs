@@ -302,7 +302,7 @@ namespace BeldeLio.Android.UI.Fragments
 				ShowSpinner();
 				// Only videos already sent to the server are deleted remotely; others are removed
 				// from the device only.
-				if(__videoASupprimer.EtatVideo==EnumRetourEnvoiVideo.EnvoyeServeur)
+				if(__videoASupprimer.EtatVideo==EnumRetourEnvoiVideo.EnvoiTermine)
 				{
 					using(IVideoMetier __videoMetier=FactoryMetier.CreateVideoMetier())
 					{

@@ -316,7 +316,7 @@ namespace BeldeLio.Android.UI.Fragments
                     {
                         // A video already marked as fully sent is not uploaded again. Its existing
                         // link is shared directly.
-                        if (_videoMobile.EtatVideo != EnumRetourEnvoiVideo.EnvoiFinalVideo)
+                        if (_videoMobile.EtatVideo != EnumRetourEnvoiVideo.EnvoiTermine)
                         {
                             //Verification Connexion avant Upload
                             if (Outils.InternetEstDispo(this.Activity.BaseContext))
@@ -386,7 +386,7 @@ namespace BeldeLio.Android.UI.Fragments
 
                 _videoMobile.UtilisateurId = _utilisateurMobile.UtilisateurId;
                 //envoi de la video dans la cas ou le comptage des videos fils n'a pas été fait 
-                if (ContextMetier.NombreVideosEnvoyees < ContextMetier.NombreDeVideosEnregistrables && _videoMobile.EtatVideo != EnumRetourEnvoiVideo.EnvoiFinalVideo)
+                if (ContextMetier.NombreVideosEnvoyees < ContextMetier.NombreDeVideosEnregistrables && _videoMobile.EtatVideo != EnumRetourEnvoiVideo.EnvoiTermine)
                 {
                     //Verification Connexion avant Upload
                     if (Outils.InternetEstDispo(this.Activity.BaseContext))

@@ -14,8 +14,6 @@ using BeldeLio.Core.Traductions;
 using BeldeLio.Metier;
 using BeldeLio.Metier.Classes;
 using Xamarin.Facebook.Widget;
-using BeldeLio.Metier.Fichiers;
-using BeldeLio.Core.Fichiers;
 using Android.Text;
 
 namespace BeldeLio.Android.UI.Fragments

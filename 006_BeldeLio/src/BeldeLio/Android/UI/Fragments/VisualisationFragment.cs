@@ -18,12 +18,8 @@ using BeldeLio.Core.Videos;
 using BeldeLio.iOS.Metier.Classes;
 using Android.Net;
 using Android.Webkit;
-using BeldeLio.Metier.Fichiers;
-using BeldeLio.Core.Fichiers;
 using BeldeLio.Metier.Classes;
 using BeldeLio.Metier.Utilisateurs;
-using BeldeLio.Core.Utilisateurs;
-using BeldeLio.Core.Classes;
 
 namespace BeldeLio.Android.UI.Fragments
 {
