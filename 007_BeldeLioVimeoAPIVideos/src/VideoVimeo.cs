@@ -31,7 +31,7 @@ namespace BeldeLio.VimeoAPI.Videos
 
         /// <summary>
         /// The flag is never cleared here, so once it is set to true every later Envoyer call
-        /// returns DemandeTransfertAnnuler until false is passed back in.
+        /// returns ArretThread until false is passed back in.
         /// </summary>
         public void ThreadDoitSArreter(bool __flag)
         {
@@ -41,11 +41,11 @@ namespace BeldeLio.VimeoAPI.Videos
         /// <summary>
         /// The cancel flag is checked again before each remote step, and each exit maps to one
         /// return code. UrlVimeo and TailleEnvoye are set on the video only when the transfer
-        /// completes. If the client was disposed, nothing is sent and RetourTraiter is returned.
+        /// completes. If the client was disposed, nothing is sent and Defaut is returned.
         /// </summary>
         public EnumRetourEnvoiVideo Envoyer(Stream __streamVideo, ref VideoMobile __videoMobile)
         {
-            EnumRetourEnvoiVideo reponse = EnumRetourEnvoiVideo.RetourTraiter;
+            EnumRetourEnvoiVideo reponse = EnumRetourEnvoiVideo.Defaut;
 
             if (!VideoVimeo._flagThreadDoitSArreter)
             {
@@ -74,7 +74,7 @@ namespace BeldeLio.VimeoAPI.Videos
                                             int nbrByteTransfere = 0;
                                             // Upload errors are swallowed here, so a failed
                                             // transfer shows up as an empty URL from the
-                                            // completion call and yields ErreurFinTransfert.
+                                            // completion call and yields Erreur.
                                             try
                                             {
                                                 UploadFichier(__streamVideo, ticket.endpoint, ref nbrByteTransfere);
@@ -97,35 +97,35 @@ namespace BeldeLio.VimeoAPI.Videos
                                                     // during the upload.
                                                     _threadAvancementEnvoiVideo.Abort();
                                                     _threadAvancementEnvoiVideo = null;
-                                                    reponse = EnumRetourEnvoiVideo.TerminationTransfert;
+                                                    reponse = EnumRetourEnvoiVideo.EnvoiTermine;
                                                 }
                                                 else
-                                                    reponse = EnumRetourEnvoiVideo.ErreurFinTransfert;
+                                                    reponse = EnumRetourEnvoiVideo.Erreur;
                                             }
                                             else
-                                                reponse = EnumRetourEnvoiVideo.DemandeTransfertAnnuler;
+                                                reponse = EnumRetourEnvoiVideo.ArretThread;
                                         }
                                         else
-                                            reponse = EnumRetourEnvoiVideo.DemandeTransfertAnnuler;
+                                            reponse = EnumRetourEnvoiVideo.ArretThread;
                                     }
                                     else
-                                        reponse = EnumRetourEnvoiVideo.ErreurFinTransfert;
+                                        reponse = EnumRetourEnvoiVideo.Erreur;
                                 }
                                 else
-                                    reponse = EnumRetourEnvoiVideo.DemandeTransfertAnnuler;
+                                    reponse = EnumRetourEnvoiVideo.ArretThread;
                             }
                             else // Plus de place disponible
-                                reponse = EnumRetourEnvoiVideo.BandePassantEpuisee;
+                                reponse = EnumRetourEnvoiVideo.QuotaAtteint;
                         }
                         else
-                            reponse = EnumRetourEnvoiVideo.ErreurQuota;
+                            reponse = EnumRetourEnvoiVideo.Erreur;
                     }
                     else
-                        reponse = EnumRetourEnvoiVideo.DemandeTransfertAnnuler;
+                        reponse = EnumRetourEnvoiVideo.ArretThread;
                 }
             }
             else
-                reponse = EnumRetourEnvoiVideo.DemandeTransfertAnnuler;
+                reponse = EnumRetourEnvoiVideo.ArretThread;
 
             return reponse;
         }

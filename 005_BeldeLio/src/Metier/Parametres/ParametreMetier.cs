@@ -100,7 +100,7 @@ namespace BeldeLio.Metier.Parametres
 				decimal versionApp;
 				switch (paramEnum) 
 				{
-					case EnumParametre.version:
+					case EnumParametre.VersionApplication:
 
 						// Parsing uses the invariant culture, so "1.5" gives 1.5 whatever the
 						// device locale. Unparsable text keeps the previous version.
@@ -111,7 +111,7 @@ namespace BeldeLio.Metier.Parametres
 							
 						break;
 
-					case EnumParametre.mettreAJour:
+					case EnumParametre.MettreAJourApplication:
 						
 						// Convert.ToBoolean accepts only "True" or "False" in any case and throws
 						// on other text.
@@ -119,61 +119,61 @@ namespace BeldeLio.Metier.Parametres
 
 						break;
 
-					case EnumParametre.urlPlayerVideo:
+					case EnumParametre.UrlPlayerVideo:
 						ContextMetier.UrlPlayerVideo = param.Valeur;
 
 						break;
 						
-					case EnumParametre.urlPlayerVideoPartager:
+					case EnumParametre.UrlPlayerVideoAPartager:
 
 						ContextMetier.UrlPlayerVideoAPartager = param.Valeur;
 
 						break;
 						
-					case EnumParametre.nombreDeVideosEnregistrable:
+					case EnumParametre.NombreDeVideosEnregistrables:
 
 						// Throws on non-numeric text; a null value gives 0.
 						ContextMetier.NombreDeVideosEnregistrables = Convert.ToInt32(param.Valeur);
 
 						break;
 
-					case EnumParametre.vimeoConsumerKey:
+					case EnumParametre.VimeoConsumerKey:
 
 						ContextMetier.VimeoConsumerKey = param.Valeur;
 
 						break;
 
-					case EnumParametre.vimeoConsumerSecret:
+					case EnumParametre.VimeoConsumerSecret:
 
 						ContextMetier.VimeoConsumerSecret = param.Valeur;
 
 						break;
 
-					case EnumParametre.facebookAppId:
+					case EnumParametre.FacebookAppId:
 						
 						ContextMetier.FacebookAppId = param.Valeur;
 
 						break;
 
-					case EnumParametre.facebookAppDisplayName:
+					case EnumParametre.FacebookAppDisplayName:
 
 						ContextMetier.FacebookAppDisplayName = param.Valeur;
 
 						break;
 
-					case EnumParametre.twitterConsumerKey:
+					case EnumParametre.TwitterConsumerKey:
 
 						ContextMetier.TwitterConsumerKey = param.Valeur;
 
 						break;
 
-					case EnumParametre.twitterConsumerSecret:
+					case EnumParametre.TwitterConsumerSecret:
 
 						ContextMetier.TwitterConsumerSecret = param.Valeur;
 
 						break;
 
-					case EnumParametre.urlBeldeLioAppStore:
+					case EnumParametre.UrlBeldeLioAppStore:
 
 						ContextMetier.UrlBeldeLioAppStore = param.Valeur;
 

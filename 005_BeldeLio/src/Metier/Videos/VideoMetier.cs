@@ -195,7 +195,7 @@ namespace BeldeLio.Metier.Videos
             foreach (VideoMobile video in _videosMobiles)
             { 
                 // Only videos still waiting for upload are counted among the local ones.
-                if (video.EtatVideo == EnumRetourEnvoiVideo.EnAttenteEnvoiVimeo)
+                if (video.EtatVideo == EnumRetourEnvoiVideo.VideoEnAttente)
                 {
                     ContextMetier.NombreVideosEnvoyees++;
                     
@@ -229,7 +229,7 @@ namespace BeldeLio.Metier.Videos
                         }                       
                         // Server videos are marked sent before being stored locally, so later
                         // offline reads find them among the sent videos.
-                        _videoCourante.EtatVideo = EnumRetourEnvoiVideo.Envoye;
+                        _videoCourante.EtatVideo = EnumRetourEnvoiVideo.EnvoiTermine;
 
                         // Sauvegarde en local des données de la video.
                         using (IVideoData __data = FactoryData.CreateVideoData())
@@ -332,7 +332,7 @@ namespace BeldeLio.Metier.Videos
             // (2 characters) and "/a/v.mp4" give "v.mp4". The path must start with the folder.
             _videoEnvoieVimeo.Nom = _videoEnvoieVimeo.UrlInterne.Remove(0, __urlDossierSauvegarde.Length + 1);
             _videoEnvoieVimeo.UtilisateurId = __idUtilisateurEnCours;           
-            _videoEnvoieVimeo.EtatVideo = EnumRetourEnvoiVideo.EnAttenteEnvoiVimeo;
+            _videoEnvoieVimeo.EtatVideo = EnumRetourEnvoiVideo.VideoEnAttente;
             
             // Sauvegarde en local pour pouvoir reprendre au case du pépin réseau.
             using (IVideoData __data = FactoryData.CreateVideoData())
@@ -367,8 +367,8 @@ namespace BeldeLio.Metier.Videos
 
 
         /// <summary>
-        /// Returns Stop without touching anything when a stop was requested, and
-        /// ErreurTechniqueEnvoi when the video file is gone.
+        /// Returns ArretThread without touching anything when a stop was requested, and
+        /// VideoInexistante when the video file is gone.
         /// </summary>
         public EnumRetourEnvoiVideo EnvoyerVideoEnregistre(VideoMobile __videoMobile)
         {
@@ -384,7 +384,7 @@ namespace BeldeLio.Metier.Videos
                         __videoMobile.Taille = (int)stream.Length;
 
                         // Sauvegarde en local indiquant que la vidéo est entrée en état d'être envoyé.
-                        SauvegardeVideoLocalAutourDuTransfert(__videoMobile, EnumRetourEnvoiVideo.EnAttenteEnvoiVimeo);
+                        SauvegardeVideoLocalAutourDuTransfert(__videoMobile, EnumRetourEnvoiVideo.VideoEnAttente);
 
                         // Envoi Vimeo.
                         EnumRetourEnvoiVideo _etat = EnvoiVimeo(stream, ref __videoMobile);
@@ -393,15 +393,15 @@ namespace BeldeLio.Metier.Videos
                 }
                 else
                 {
-                    return EnumRetourEnvoiVideo.ErreurTechniqueEnvoi;
+                    return EnumRetourEnvoiVideo.VideoInexistante;
                 }
             }
-            return EnumRetourEnvoiVideo.Stop;
+            return EnumRetourEnvoiVideo.ArretThread;
         }
 
         /// <summary>
-        /// Only Envoye changes the stored state here; the other outcomes are just returned.
-        /// Unauthorised videos raise OnVideoEnvoye with false as sender.
+        /// Only EnvoiTermine changes the stored state here; the other outcomes are just returned.
+        /// A video refused for quota raises OnVideoEnvoye with false as sender.
         /// </summary>
         private EnumRetourEnvoiVideo EnvoiVimeo(Stream __stream, ref VideoMobile __videoMobile)
         {
@@ -418,7 +418,7 @@ namespace BeldeLio.Metier.Videos
 
                 switch (_etat)
                 {
-                    case EnumRetourEnvoiVideo.Envoye:
+                    case EnumRetourEnvoiVideo.EnvoiTermine:
                         // Sauvegarde videoMobile indiquant que la vidéo est envoyée.
                         SauvegardeVideoLocalAutourDuTransfert(__videoMobile, _etat);
 
@@ -429,7 +429,7 @@ namespace BeldeLio.Metier.Videos
 
                         break;
 
-                    case EnumRetourEnvoiVideo.VidéoNonAutorisée:
+                    case EnumRetourEnvoiVideo.QuotaAtteint:
                         if (OnVideoEnvoye != null)
                         {
                             OnVideoEnvoye(false, null);
@@ -437,9 +437,8 @@ namespace BeldeLio.Metier.Videos
                         break;
 
 
-                    case EnumRetourEnvoiVideo.MauvaisMdpVimeo:
-                    case EnumRetourEnvoiVideo.ErreurTechniqueEnvoi:
-                    case EnumRetourEnvoiVideo.Stop:
+                    case EnumRetourEnvoiVideo.Erreur:
+                    case EnumRetourEnvoiVideo.ArretThread:
                         break;
                 }
                 return _etat;
@@ -461,8 +460,8 @@ namespace BeldeLio.Metier.Videos
         }
 
         /// <summary>
-        /// Sets the state on the object itself. Envoye deletes the local record and saves it again
-        /// with an empty internal path. ErreurTechniqueEnvoi and Stop are not saved, so the stored
+        /// Sets the state on the object itself. EnvoiTermine deletes the local record and saves it again
+        /// with an empty internal path. ArretThread and Defaut are not saved, so the stored
         /// state stays at its previous value.
         /// </summary>
         public void SauvegardeVideoLocalAutourDuTransfert(VideoMobile __videoMobile, EnumRetourEnvoiVideo __retourVideo)
@@ -471,7 +470,7 @@ namespace BeldeLio.Metier.Videos
             __videoMobile.EtatVideo = __retourVideo;
             using (IVideoData __data = FactoryData.CreateVideoData())
             {
-                if (__retourVideo == EnumRetourEnvoiVideo.Envoye)
+                if (__retourVideo == EnumRetourEnvoiVideo.EnvoiTermine)
                 {
                     // Suppression et nouvelle sauvegarde.
                     __data.SuppressionVideoLocal(__videoMobile);
@@ -480,9 +479,9 @@ namespace BeldeLio.Metier.Videos
 
                 }
 
-                else if (__retourVideo == EnumRetourEnvoiVideo.VidéoNonAutorisée
-                    || __retourVideo == EnumRetourEnvoiVideo.EnAttenteEnvoiVimeo
-                    || __retourVideo == EnumRetourEnvoiVideo.MauvaisMdpVimeo)
+                else if (__retourVideo == EnumRetourEnvoiVideo.QuotaAtteint
+                    || __retourVideo == EnumRetourEnvoiVideo.VideoEnAttente
+                    || __retourVideo == EnumRetourEnvoiVideo.Erreur)
                 {
                     // Sauvegarde en local.  
                     __data.SauvegardeDonneesVideoLocal(__videoMobile);
@@ -529,7 +528,7 @@ namespace BeldeLio.Metier.Videos
         /// </summary>
         public void ModificationVideo(VideoMobile __videoMobile)
         {
-            if (__videoMobile.EtatVideo != EnumRetourEnvoiVideo.Envoye)
+            if (__videoMobile.EtatVideo != EnumRetourEnvoiVideo.EnvoiTermine)
             {
                 _flagModificationVideo = true;
             }
@@ -602,8 +601,8 @@ namespace BeldeLio.Metier.Videos
         #region Methodes sauvegarde complète locale videoMobile.
 
         /// <summary>
-        /// The state is set to EnAttenteVimeo, which differs from the EnAttenteEnvoiVimeo counted
-        /// as pending in RecuperationVideos. The video's internal path must start with the save
+        /// The state is set to VideoEnAttente, the state counted as pending in
+        /// RecuperationVideos. The video's internal path must start with the save
         /// folder.
         /// </summary>
         public VideoMobile SauvegardeCompleteLocalVideoMobile(VideoMobile __videoMobile, String __urlDossierSauvegarde, Int32 __idUtilisateurEnCours)
@@ -614,7 +613,7 @@ namespace BeldeLio.Metier.Videos
             __videoMobile.Nom = __videoMobile.UrlInterne.Remove(0, __urlDossierSauvegarde.Length + 1);
             __videoMobile.Titre = ContextMetier.TitreVideo;
             __videoMobile.UtilisateurId = __idUtilisateurEnCours;
-            __videoMobile.EtatVideo = EnumRetourEnvoiVideo.EnAttenteVimeo;
+            __videoMobile.EtatVideo = EnumRetourEnvoiVideo.VideoEnAttente;
 
             // Sauvegarde des données du videoMobile.
             using (IVideoData __data = FactoryData.CreateVideoData())
