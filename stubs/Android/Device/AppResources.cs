@@ -25,7 +25,8 @@ namespace Android.Device
         internal AppResources(Assembly assembly)
         {
             _assembly = assembly;
-            _folder = Path.Combine(Path.GetDirectoryName(assembly.Location), "Resources");
+            // CodeBase: the assembly's own folder, also when the test runner runs a shadow copy of it.
+            _folder = Path.Combine(Path.GetDirectoryName(new Uri(assembly.CodeBase).LocalPath), "Resources");
             Type[] types;
             try { types = assembly.GetTypes(); }
             catch (ReflectionTypeLoadException e) { types = e.Types.Where(type => type != null).ToArray(); }

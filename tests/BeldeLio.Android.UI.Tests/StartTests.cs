@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using BeldeLio.Core.Traductions;
+using BeldeLio.Device;
+using Xunit;
+
+// The device (the stand-in's UI thread, activities, dialogs) is one per process: its tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BeldeLio.Android.UI.Tests
+{
+    // The app started on the Android stand-in as the device program starts it, from an empty phone
+    // store (device.runsettings sets HOME, Mono's Personal folder, to a temporary folder).
+    public class StartTests
+    {
+        [Fact]
+        public void StartShowsTheCameraAndTheSideMenuReachesSignInAndMesPitchs()
+        {
+            var dossier = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            Directory.CreateDirectory(dossier);
+            File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
+
+            var device = AndroidDevice.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll"));
+
+            var camera = device.Screen();
+            Assert.Contains("fragment: CameraFragment", camera);
+            Assert.Contains("btnRecStop ImageButton image=btn_rec_video", camera);
+            Assert.Contains("camera: front, preview", camera);
+            var compte = device.Run("menu 2");
+            Assert.Contains("fragment: ConnexionCompteFragment", compte);
+            Assert.Contains("btnLoggin_SeConnecter", compte);
+            var mesPitchs = device.Run("menu 3");
+            Assert.Contains("fragment: MesPitchsFragment", mesPitchs);
+            Assert.Contains("dialog: \"" + StringsFr.PAS_DE_PITCHS + "\"", mesPitchs);
+            Assert.Contains("btnNouveauPitch", mesPitchs);
+        }
+    }
+}
