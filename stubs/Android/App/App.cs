@@ -108,6 +108,7 @@ namespace Android.App
 
         internal void PerformStart()
         {
+            if (State != 1) return;
             OnStart();
             State = 2;
             DispatchState(2);
@@ -115,12 +116,14 @@ namespace Android.App
 
         internal void PerformResume()
         {
+            if (State != 2) return;
             State = 3;
             DispatchState(3);
         }
 
         internal void PerformPause()
         {
+            if (State != 3) return;
             OnPause();
             State = 2;
             DispatchState(2);
@@ -128,6 +131,7 @@ namespace Android.App
 
         internal void PerformStop()
         {
+            if (State != 2) return;
             State = 1;
             DispatchState(1);
         }

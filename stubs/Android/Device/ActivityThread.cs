@@ -25,9 +25,9 @@ namespace Android.Device
                 lock (Phone.StartedIntents) Phone.StartedIntents.Add(intent);
                 Looper.Post(() =>
                 {
-                    if (caller != null) caller.PerformPause();
+                    if (Top != null) Top.PerformPause();
                     Outside = Tuple.Create(intent, requestCode >= 0 ? caller : null, requestCode);
-                    if (caller != null) caller.PerformStop();
+                    if (Top != null) Top.PerformStop();
                 });
                 return;
             }
@@ -57,15 +57,10 @@ namespace Android.Device
             {
                 if (!Activities.Contains(activity)) return;
                 var wasTop = activity == Top;
-                if (wasTop && activity.State == 3) activity.PerformPause();
+                if (wasTop) activity.PerformPause();
                 Activities.Remove(activity);
-                if (wasTop && Top != null)
-                {
-                    if (activity.Caller == Top) Top.PerformActivityResult(activity.RequestCode, activity.ResultCode, null);
-                    Top.PerformStart();
-                    Top.PerformResume();
-                }
-                if (activity.State > 1) activity.PerformStop();
+                if (wasTop && Top != null) Return(activity.Caller == Top ? activity.Caller : null, activity.RequestCode, activity.ResultCode);
+                activity.PerformStop();
                 activity.PerformDestroy();
             });
         }
@@ -75,12 +70,16 @@ namespace Android.Device
         {
             var outside = Outside;
             Outside = null;
-            if (outside.Item2 != null) outside.Item2.PerformActivityResult(outside.Item3, result, null);
-            if (Top != null)
-            {
-                Top.PerformStart();
-                Top.PerformResume();
-            }
+            Return(outside.Item2, outside.Item3, result);
+        }
+
+        // The activity back in front restarts, gets the result it waits for, then resumes.
+        private static void Return(Activity caller, int requestCode, Result result)
+        {
+            if (Top == null) return;
+            Top.PerformStart();
+            if (caller != null) caller.PerformActivityResult(requestCode, result, null);
+            Top.PerformResume();
         }
     }
 }

@@ -69,7 +69,8 @@ namespace Android.Device
             return result;
         }
 
-        // Returns once the queue is empty, no service call is pending and nothing ran for quietMs, or after maxMs.
+        // Returns once the queue is empty, no service call is pending, no progress dialog says the app
+        // waits for one, and nothing ran for quietMs; or after maxMs.
         internal static void WaitIdle(int quietMs, int maxMs)
         {
             var deadline = Clock.ElapsedMilliseconds + maxMs;
@@ -77,7 +78,7 @@ namespace Android.Device
             {
                 while (Clock.ElapsedMilliseconds < deadline)
                 {
-                    if (Queue.Count == 0 && !_busy && _operations == 0 && Clock.ElapsedMilliseconds - _lastWork >= quietMs) return;
+                    if (Queue.Count == 0 && !_busy && _operations == 0 && Clock.ElapsedMilliseconds - _lastWork >= quietMs && !Phone.ShowsProgress()) return;
                     Monitor.Wait(Gate, 20);
                 }
             }

@@ -54,6 +54,11 @@ namespace Android.Device
             lock (Dialogs) Dialogs.Remove(dialog);
         }
 
+        internal static bool ShowsProgress()
+        {
+            lock (Dialogs) return Dialogs.Exists(dialog => dialog is ProgressDialog);
+        }
+
         private static string CreateStorageFolder()
         {
             var folder = System.Environment.GetEnvironmentVariable("BELDELIO_DEVICE_STORAGE");
