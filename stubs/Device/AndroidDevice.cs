@@ -58,7 +58,7 @@ namespace BeldeLio.Device
                 case "type": Do(() => { var field = Find(argument.Split(' ')[0]) as TextView; Check(field != null, "not a text field: " + argument); field.RequestFocus(); field.Text = argument.Contains(" ") ? argument.Substring(argument.IndexOf(' ') + 1) : string.Empty; }); break;
                 case "done": Do(() => { var field = Find(argument) as TextView; Check(field != null, "not a text field: " + argument); field.PerformEditorAction(); }); break;
                 case "menu": Do(() => PickMenu(int.Parse(argument))); break;
-                case "action": Do(() => { var item = Menu().FirstOrDefault(entry => entry.IdName == argument); Check(item != null, "no action-bar item " + argument); Top().OnOptionsItemSelected(item); }); break;
+                case "action": Do(() => { var item = Menu(Top()).FirstOrDefault(entry => entry.IdName == argument); Check(item != null, "no action-bar item " + argument); Top().OnOptionsItemSelected(item); }); break;
                 case "home": Do(() => { Check(Top().ActionBar.HomeButtonEnabled, "the home button is disabled"); Top().OnOptionsItemSelected(new ActionMenuItem { ItemId = ActionMenuItem.Home }); }); break;
                 case "back": Do(Back); break;
                 case "dialog": Do(() => PressDialog(argument)); break;
@@ -148,7 +148,7 @@ namespace BeldeLio.Device
             list.PerformItemClick(entry - 1);
         }
 
-        private static IEnumerable<ActionMenuItem> Menu() { return Top().Menu == null ? Enumerable.Empty<ActionMenuItem>() : Top().Menu.Items.Where(item => item.Visible); }
+        private static IEnumerable<ActionMenuItem> Menu(Activity activity) { return activity.Menu == null ? Enumerable.Empty<ActionMenuItem>() : activity.Menu.Items.Where(item => item.Visible); }
 
         private static void Back()
         {
@@ -186,7 +186,7 @@ namespace BeldeLio.Device
             screen.AppendLine("activity: " + string.Join(" > ", ActivityThread.Activities.Select(activity => activity.GetType().Name)));
             var host = top as FragmentActivity;
             if (host != null) screen.AppendLine("fragment: " + string.Join(", ", host.SupportFragmentManager.Fragments.Select(fragment => fragment.GetType().Name)));
-            screen.AppendLine("action bar: " + string.Join(" ", new[] { top.ActionBar.HomeButtonEnabled ? "home" : null }.Concat(Menu().Select(item => item.IdName)).Where(name => name != null)));
+            screen.AppendLine("action bar: " + string.Join(" ", new[] { top.ActionBar.HomeButtonEnabled ? "home" : null }.Concat(Menu(top).Select(item => item.IdName)).Where(name => name != null)));
             var drawer = top.Window.DecorView.Find(view => view is DrawerLayout) as DrawerLayout;
             if (drawer != null && drawer.Drawer is ListView)
             {

@@ -148,6 +148,14 @@ namespace Android.App
         internal virtual void DispatchState(int state) { }
     }
 
+    // The app's context: Application.Context (used by Outils.EnvoiNotification for its toast).
+    public class Application : ContextWrapper
+    {
+        internal Application() { }
+
+        public static Context Context { get { return Phone.Application; } }
+    }
+
     public class ActionBar : Java.Lang.Object
     {
         internal int Icon;

@@ -55,7 +55,7 @@ namespace Android.Device
         internal View Inflate(Context context, int layoutId, ViewGroup root, bool attachToRoot)
         {
             var element = Load("layout", Name("Layout", layoutId), ".axml", layoutId);
-            var view = Build(context, element, attachToRoot ? null : root);
+            var view = Build(context, element, root);
             if (root != null && attachToRoot)
             {
                 root.AddView(view);

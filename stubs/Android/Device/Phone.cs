@@ -22,7 +22,7 @@ namespace Android.Device
         internal static string Clipboard, LastToast;
         internal static bool Keyboard;
         internal static Camera Camera;
-        internal static readonly Context Application = new ApplicationContext();
+        internal static readonly Context Application = new Application();
         internal static readonly PackageManager PackageManager = new PackageManager();
         internal static readonly Resources Resources = new Resources();
         private static readonly Android.Views.InputMethods.InputMethodManager InputMethodManager = new Android.Views.InputMethods.InputMethodManager();
@@ -65,10 +65,6 @@ namespace Android.Device
             if (string.IsNullOrEmpty(folder)) folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "beldelio-device-" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
             return System.IO.Path.GetFullPath(folder);
-        }
-
-        private sealed class ApplicationContext : ContextWrapper
-        {
         }
     }
 }
