@@ -44,8 +44,6 @@ namespace BeldeLio.Device
             return device;
         }
 
-        public bool Network { get { return Phone.Network; } set { Phone.Network = value; } }
-
         // Runs one command line, waits until the app is idle and returns the screen; a command the
         // screen does not allow, or an exception of the app's code on the UI thread, is thrown.
         public string Run(string command)
@@ -58,8 +56,8 @@ namespace BeldeLio.Device
                 case "type": Do(() => { var field = Find(argument.Split(' ')[0]) as TextView; Check(field != null, "not a text field: " + argument); field.RequestFocus(); field.Text = argument.Contains(" ") ? argument.Substring(argument.IndexOf(' ') + 1) : string.Empty; }); break;
                 case "done": Do(() => { var field = Find(argument) as TextView; Check(field != null, "not a text field: " + argument); field.PerformEditorAction(); }); break;
                 case "menu": Do(() => PickMenu(int.Parse(argument))); break;
-                case "action": Do(() => { var item = Menu(Top()).FirstOrDefault(entry => entry.IdName == argument); Check(item != null, "no action-bar item " + argument); Top().OnOptionsItemSelected(item); }); break;
-                case "home": Do(() => { Check(Top().ActionBar.HomeButtonEnabled, "the home button is disabled"); Top().OnOptionsItemSelected(new ActionMenuItem { ItemId = ActionMenuItem.Home }); }); break;
+                case "action": Do(() => { Check(TopDialog() == null, "a dialog covers the screen"); var item = Menu(Top()).FirstOrDefault(entry => entry.IdName == argument); Check(item != null, "no action-bar item " + argument); Top().OnOptionsItemSelected(item); }); break;
+                case "home": Do(() => { Check(TopDialog() == null, "a dialog covers the screen"); Check(Top().ActionBar.HomeButtonEnabled, "the home button is disabled"); Top().OnOptionsItemSelected(new ActionMenuItem { ItemId = ActionMenuItem.Home }); }); break;
                 case "back": Do(Back); break;
                 case "dialog": Do(() => PressDialog(argument)); break;
                 case "result": Do(() => { Check(ActivityThread.Outside != null, "no outside app is open"); ActivityThread.ReturnFromOutside(argument == "ok" ? Result.Ok : Result.Canceled); }); break;
