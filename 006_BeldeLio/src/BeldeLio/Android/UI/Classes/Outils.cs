@@ -2,6 +2,13 @@ using System;
 using BeldeLio.Metier.Classes;
 using Android.Content;
 using Android.Net;
+using Android.Widget;
+using BeldeLio.Core.Traductions;
+using BeldeLio.Core.Utilisateur;
+using BeldeLio.iOS.Metier.Classes;
+using BeldeLio.Metier;
+using BeldeLio.Metier.Parametres;
+using BeldeLio.Metier.Videos;
 
 namespace BeldeLio.Android.UI.Classes
 {
@@ -36,6 +43,12 @@ namespace BeldeLio.Android.UI.Classes
 
         public static void InitialisationApplication()
         {
+            // The business layer reads the network state that this check records.
+            InternetEstDispo(global::Android.App.Application.Context);
+
+            IParametreMetier parametreMetier = FactoryMetier.CreateParametreMetier();
+            parametreMetier.OnGetParametresCompleted += parametreMetier_OnGetParametresCompleted;
+            parametreMetier.GetParametres();
         }
 
         #endregion
@@ -44,6 +57,21 @@ namespace BeldeLio.Android.UI.Classes
 
         static void parametreMetier_OnGetParametresCompleted(object __sender, EventArgs e)
         {
+            // The business layer gives its success flag as the sender.
+            if (!(bool)__sender) return;
+
+            ContextApplication.FlagReceptionParametrageApplicationReussie = true;
+
+            UtilisateurMobile utilisateurMobile = FactoryMetier.CreateUtilisateurMetier().GetUtilisateurSeSouvenir();
+            if (utilisateurMobile != null)
+            {
+                IVideoMetier videoMetier = FactoryMetier.CreateVideoMetier();
+                videoMetier.OnNombreVideosModifieCompleted += videoMetier_OnNombreVideosModifieCompleted;
+                videoMetier.NombreVideosModifie(utilisateurMobile.UtilisateurId);
+            }
+
+            if (ContextMetier.MettreAJourApplication)
+                EnvoiNotification(EnumTypeNotification.MettreAjourApplication);
         }
 
         private static void InitialisationFacebook()
@@ -52,6 +80,8 @@ namespace BeldeLio.Android.UI.Classes
 
         private static void EnvoiNotification(EnumTypeNotification __enumTypeNotification)
         {
+            if (__enumTypeNotification == EnumTypeNotification.MettreAjourApplication)
+                Toast.MakeText(global::Android.App.Application.Context, StringsFr.VERSION_PAS_A_JOUR, ToastLength.Long).Show();
         }
 
         /// <summary>
