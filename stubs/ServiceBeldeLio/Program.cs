@@ -30,14 +30,14 @@ namespace ServiceBeldeLio
 
     public class Program
     {
-        // Port: first argument, else BELDELIO_SERVICE_PORT, else 8731.
+        // Port: first argument, else BELDELIO_SERVICE_PORT, else 8731; data file: second argument, else Donnees.xml.
         public static void Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("BELDELIO_SERVICE_PORT") ?? "8731";
             string adresse = "http://127.0.0.1:" + port + "/ServiceSOAPBeldeLio.svc";
 
             Donnees donnees;
-            using (FileStream fichier = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Donnees.xml")))
+            using (FileStream fichier = File.OpenRead(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Donnees.xml")))
                 donnees = (Donnees)new DataContractSerializer(typeof(Donnees)).ReadObject(fichier);
 
             ServiceHost hote = new ServiceHost(new ServiceSOAPBeldeLio(donnees));

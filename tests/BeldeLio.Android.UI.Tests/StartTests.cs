@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using BeldeLio.Android.UI.Classes;
 using BeldeLio.Core.Traductions;
 using BeldeLio.Device;
+using BeldeLio.iOS.Metier.Classes;
 using Xunit;
 
 // The device (the stand-in's UI thread, activities, dialogs) is one per process: its tests run one at a time.
@@ -33,6 +35,39 @@ namespace BeldeLio.Android.UI.Tests
             Assert.Contains("fragment: MesPitchsFragment", mesPitchs);
             Assert.Contains("dialog: \"" + StringsFr.PAS_DE_PITCHS + "\"", mesPitchs);
             Assert.Contains("btnNouveauPitch", mesPitchs);
+        }
+
+        // The start loads the app's parameters from the service (and keeps them in the store), and
+        // offline from that cache; only a served reply sets the flag.
+        [Fact]
+        public void StartLoadsTheServedParameters_AndOfflineTheCachedOnes()
+        {
+            var dossier = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            Directory.CreateDirectory(dossier);
+            File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
+            var app = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll");
+            ContextApplication.FlagReceptionParametrageApplicationReussie = false;
+            ContextMetier.NombreDeVideosEnregistrables = 0;
+
+            var device = AndroidDevice.Start(app);
+            for (int i = 0; i < 20 && !ContextApplication.FlagReceptionParametrageApplicationReussie; i++) device.Run("wait 500");
+            Assert.True(ContextApplication.FlagReceptionParametrageApplicationReussie);
+            Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
+            Assert.Equal("http://127.0.0.1/partage/", ContextMetier.UrlPlayerVideoAPartager);
+
+            device.Run("net off");
+            try
+            {
+                ContextApplication.FlagReceptionParametrageApplicationReussie = false;
+                ContextMetier.NombreDeVideosEnregistrables = 0;
+                AndroidDevice.Start(app).Run("wait 500");
+                Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
+                Assert.False(ContextApplication.FlagReceptionParametrageApplicationReussie);
+            }
+            finally
+            {
+                device.Run("net on");
+            }
         }
     }
 }
