@@ -174,6 +174,8 @@ namespace BeldeLio.VimeoAPI.Videos
                 Stream sw = response.GetResponseStream();
                 StreamReader sr = new StreamReader(sw);
                 string lireFlux = sr.ReadToEnd();
+                // Closing the response gives its connection back: the client holds two per host.
+                response.Close();
             }
         }
 

@@ -17,7 +17,7 @@ namespace BeldeLio.Device
 {
     public sealed class AndroidDevice
     {
-        private const int QuietMs = 300, MaxWaitMs = 15000;
+        private const int QuietMs = 300, MaxWaitMs = 15000, MaxSleepMs = 5000;
 
         private AndroidDevice() { }
 
@@ -64,7 +64,7 @@ namespace BeldeLio.Device
                 case "net": Phone.Network = argument == "on"; break;
                 case "app": lock (Phone.InstalledApps) Phone.InstalledApps.Add(new ComponentName(argument.Split('/')[0], argument.Substring(argument.IndexOf('/') + 1))); break;
                 case "free": Phone.FreeSpace = long.Parse(argument) * 1024 * 1024; break;
-                case "wait": Thread.Sleep(argument.Length > 0 ? int.Parse(argument) : 0); Do(() => { }); break;
+                case "wait": Wait(argument.Length > 0 ? int.Parse(argument) : 0); break;
                 case "screen": break;
                 default: throw new ArgumentException("unknown command: " + words[0]);
             }
@@ -87,6 +87,14 @@ namespace BeldeLio.Device
             finally { Looper.WaitIdle(QuietMs, MaxWaitMs); }
             lock (Looper.Crashes)
                 if (Looper.Crashes.Count > crashes) throw new DeviceCrashException(Looper.Crashes[crashes]);
+        }
+
+        // Lets ms pass on the device's clock: the device sleeps them (at most MaxSleepMs) and its clock skips the rest.
+        private void Wait(int ms)
+        {
+            Thread.Sleep(Math.Min(ms, MaxSleepMs));
+            Interlocked.Add(ref Phone.SkippedMs, Math.Max(0, ms - MaxSleepMs));
+            Do(() => { });
         }
 
         private static void Check(bool condition, string message)

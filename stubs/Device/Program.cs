@@ -15,7 +15,8 @@
 //   net on|off            switch the network on or off
 //   app <package>/<class> install an app that takes shared text (e.g. com.facebook.katana/...ShareActivity)
 //   free <MB>             set the free space of the storage
-//   wait [ms]             let the app run for ms milliseconds, then until it is idle
+//   wait [ms]             let ms milliseconds pass (the device sleeps at most 5 s of them and its clock,
+//                         which the recorder's time limit reads, skips the rest), then run until idle
 //   screen                print the screen only
 // After each command the device runs the UI thread until it is idle (and pending service replies are
 // in), then prints the screen: activity, fragment, action bar, side menu, views with an id, dialogs,

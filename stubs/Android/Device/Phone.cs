@@ -22,6 +22,9 @@ namespace Android.Device
         internal static string Clipboard, LastToast;
         internal static bool Keyboard;
         internal static Camera Camera;
+        // The device's clock: real time plus what the wait command skipped (the recorder's time limit reads it).
+        internal static long SkippedMs;
+        internal static DateTime Now { get { return DateTime.Now.AddMilliseconds(System.Threading.Interlocked.Read(ref SkippedMs)); } }
         internal static readonly Context Application = new Application();
         internal static readonly PackageManager PackageManager = new PackageManager();
         internal static readonly Resources Resources = new Resources();

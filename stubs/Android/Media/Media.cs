@@ -55,7 +55,7 @@ namespace Android.Media
         public void Start()
         {
             _stream = new System.IO.FileStream(_outputFile, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
-            _started = DateTime.Now;
+            _started = Phone.Now;
             _timer = new System.Threading.Timer(_ => Record(), null, 0, 100);
         }
 
@@ -66,7 +66,7 @@ namespace Android.Media
                 if (_stream == null) return;
                 _stream.Write(new byte[4096], 0, 4096);
                 _stream.Flush();
-                if (_maxDuration <= 0 || (DateTime.Now - _started).TotalMilliseconds < _maxDuration) return;
+                if (_maxDuration <= 0 || (Phone.Now - _started).TotalMilliseconds < _maxDuration) return;
                 Close();
             }
             Looper.Post(() =>

@@ -29,8 +29,18 @@ namespace BeldeLio.Data.SQLite.Videos
             _connexion.Execute("UPDATE VideoMobile SET EtatVideo = ? WHERE EtatVideo = ?", EnumRetourEnvoiVideo.VideoEnAttente, EnumRetourEnvoiVideo.EnvoiEnCours);
         }
 
+        /// <summary>
+        /// A video from the server (no local ID yet) takes the ID of the stored row with its UrlVimeo, so a
+        /// reload of the list updates that row rather than adding it again.
+        /// </summary>
         public void Save2(VideoMobile __videoMobile)
         {
+            string urlVimeo = __videoMobile.UrlVimeo;
+            VideoMobile stockee = __videoMobile.ID == 0 && !string.IsNullOrEmpty(urlVimeo) ? _connexion.Table<VideoMobile>().Where(v => v.UrlVimeo == urlVimeo).FirstOrDefault() : null;
+            if (stockee != null)
+            {
+                __videoMobile.ID = stockee.ID;
+            }
             Save(__videoMobile);
         }
     }

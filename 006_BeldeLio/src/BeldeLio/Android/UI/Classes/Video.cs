@@ -116,6 +116,8 @@ namespace BeldeLio.Android.UI.Classes
 					// Only a first save by the caller writes the local copy; a retry from the send
 					// thread passes true so the same video is not saved twice.
 					SauvegarderVideoLocal(__videoMobile);
+					// The video is the one the resend thread sends once the network is back.
+					_videoAEnvoyer = __videoMobile;
 				}
 
 				GestionRenvoiVideos();
@@ -228,6 +230,27 @@ namespace BeldeLio.Android.UI.Classes
 		/// </summary>
 		static void GestionRenvoiVideos()
 		{
+			// One resend thread at a time: it checks every second until the network is back (lost,
+			// then found again), then sends the waiting video through Envoyer as the send thread.
+			if (FlagThreadRenvoiVideosARelancer)
+			{
+				return;
+			}
+			FlagThreadRenvoiVideosARelancer = true;
+
+			ThreadEnvoiVideos = new Thread(() =>
+			{
+				Context context = global::Android.App.Application.Context;
+				bool reseauPerdu = false;
+				while (!reseauPerdu || !Outils.InternetEstDispo(context))
+				{
+					reseauPerdu = reseauPerdu || !Outils.InternetEstDispo(context);
+					Thread.Sleep(1000);
+				}
+				FlagThreadRenvoiVideosARelancer = false;
+				Envoyer(context, null, true);
+			}) { IsBackground = true };
+			ThreadEnvoiVideos.Start();
 		}
 
 		private static VideoMobile SauvegarderVideoLocal(VideoMobile __videoMobile)
@@ -316,6 +339,9 @@ namespace BeldeLio.Android.UI.Classes
 
 		private static void EnvoiNotificationVimeo(EnumRetourEnvoiVideo __retourEnvoiVideo)
 		{
+			// Tells the user the upload's result: ready to share, or to be sent again.
+			string message = __retourEnvoiVideo == EnumRetourEnvoiVideo.EnvoiTermine ? StringsFr.VIDEO_PRET_POUR_PARTAGE : StringsFr.ERREUR_DURANT_ENVOI;
+			global::Android.Widget.Toast.MakeText(global::Android.App.Application.Context, message, global::Android.Widget.ToastLength.Long).Show();
 		}
 
 		/// <summary>

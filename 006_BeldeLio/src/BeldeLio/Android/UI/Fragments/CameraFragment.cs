@@ -219,12 +219,10 @@ namespace BeldeLio.Android.UI.Fragments
 		  void InfoMediaRecorderEvent(object sender, MediaRecorder.InfoEventArgs e)
 		  {
 			  // The recorder's own 42000 ms limit can end the take before the one-second timer
-			  // reaches zero; only a running recording is stopped.
+			  // reaches zero; a running recording then ends as with the stop button.
 			  if (e.What == MediaRecorderInfo.MaxDurationReached && _flagEnregistrementLance)
 			  {
-				  _mediaRecorder.Stop();
-				  releaseMediaRecorder();
-				  _cameraAppli.Lock();
+				  ArretEnregistrement();
 			  }
 		  }
 
