@@ -13,9 +13,16 @@ namespace BeldeLio.Android.UI.Tests
 {
     // The pitch screens driven on the device as a user does, from the app's start; the signed-in user is
     // Claire of the SOAP stand-in's Donnees.xml, the pitches go to the in-process video host stand-in.
-    public class PitchTests
+    public class PitchTests : IDisposable
     {
         private AndroidDevice _device;
+
+        // The app's statics outlive a device start: the next test finds nobody signed in and the network on.
+        public void Dispose()
+        {
+            ContextApplication.IdUtilisateurEnCours = 0;
+            if (_device != null) _device.Run("net on");
+        }
 
         // Starts the app on a phone with an empty store, its network on and room on its storage.
         private string Demarrer(bool connecte)
@@ -24,6 +31,7 @@ namespace BeldeLio.Android.UI.Tests
             Directory.CreateDirectory(dossier);
             File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
             ContextMetier.NombreVideosEnvoyees = 0;
+            ContextApplication.IdUtilisateurEnCours = 0;
             _device = AndroidDevice.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll"));
             _device.Run("net on");
             _device.Run("free 1000");
