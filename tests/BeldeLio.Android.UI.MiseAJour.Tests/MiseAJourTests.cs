@@ -18,7 +18,7 @@ namespace BeldeLio.Android.UI.MiseAJour.Tests
             File.WriteAllText(donnees, File.ReadAllText(Path.Combine(dossier, "Donnees.xml")).Replace(
                 "MettreAJourApplication</p:Nom><p:ParametreId>2</p:ParametreId><p:Valeur>false",
                 "MettreAJourApplication</p:Nom><p:ParametreId>2</p:ParametreId><p:Valeur>true"));
-            var service = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dossier, "ServiceBeldeLio.exe") + "\" 8733 \"" + donnees + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            var service = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dossier, "ServiceBeldeLio.exe") + "\" 8734 \"" + donnees + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
                 while (!service.StandardOutput.ReadLine().Contains("listening on")) { }
