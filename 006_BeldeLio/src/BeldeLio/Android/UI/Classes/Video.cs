@@ -230,8 +230,8 @@ namespace BeldeLio.Android.UI.Classes
 		/// </summary>
 		static void GestionRenvoiVideos()
 		{
-			// One resend thread at a time: it checks every second until the network is back (lost,
-			// then found again), then sends the waiting video through Envoyer as the send thread.
+			// Called when the network is missing. One resend thread at a time: it checks every second
+			// until the network is back, then sends the waiting video through Envoyer as the send thread.
 			if (FlagThreadRenvoiVideosARelancer)
 			{
 				return;
@@ -241,10 +241,8 @@ namespace BeldeLio.Android.UI.Classes
 			ThreadEnvoiVideos = new Thread(() =>
 			{
 				Context context = global::Android.App.Application.Context;
-				bool reseauPerdu = false;
-				while (!reseauPerdu || !Outils.InternetEstDispo(context))
+				while (!Outils.InternetEstDispo(context))
 				{
-					reseauPerdu = reseauPerdu || !Outils.InternetEstDispo(context);
 					Thread.Sleep(1000);
 				}
 				FlagThreadRenvoiVideosARelancer = false;
