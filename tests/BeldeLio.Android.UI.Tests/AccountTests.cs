@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using BeldeLio.Core.Traductions;
 using BeldeLio.Device;
 using Xunit;
@@ -17,10 +16,7 @@ namespace BeldeLio.Android.UI.Tests
         // An empty phone store (nobody remembered), the network on and no e-mail typed before.
         private string Demarrer(params string[] commandes)
         {
-            var dossier = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            Directory.CreateDirectory(dossier);
-            File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
-            _device = AndroidDevice.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll"));
+            _device = Telephone.Demarrer();
             Run("net on", "menu 2", "type etLoggin_UserLogin");
             return Run(commandes);
         }

@@ -17,22 +17,16 @@ namespace BeldeLio.Android.UI.Tests
     {
         private AndroidDevice _device;
 
-        // The app's statics outlive a device start: the next test finds nobody signed in and the network on.
+        // The phone's network outlives a start: the next test finds it on.
         public void Dispose()
         {
-            ContextApplication.IdUtilisateurEnCours = 0;
             if (_device != null) _device.Run("net on");
         }
 
         // Starts the app on a phone with an empty store, its network on and room on its storage.
         private string Demarrer(bool connecte)
         {
-            var dossier = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            Directory.CreateDirectory(dossier);
-            File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
-            ContextMetier.NombreVideosEnvoyees = 0;
-            ContextApplication.IdUtilisateurEnCours = 0;
-            _device = AndroidDevice.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll"));
+            _device = Telephone.Demarrer();
             _device.Run("net on");
             _device.Run("free 1000");
             if (connecte)

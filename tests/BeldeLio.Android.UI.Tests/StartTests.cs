@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using BeldeLio.Android.UI.Classes;
 using BeldeLio.Core.Traductions;
 using BeldeLio.Device;
@@ -18,11 +17,7 @@ namespace BeldeLio.Android.UI.Tests
         [Fact]
         public void StartShowsTheCameraAndTheSideMenuReachesSignInAndMesPitchs()
         {
-            var dossier = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            Directory.CreateDirectory(dossier);
-            File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
-
-            var device = AndroidDevice.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll"));
+            var device = Telephone.Demarrer();
 
             var camera = device.Screen();
             Assert.Contains("fragment: CameraFragment", camera);
@@ -42,14 +37,10 @@ namespace BeldeLio.Android.UI.Tests
         [Fact]
         public void StartLoadsTheServedParameters_AndOfflineTheCachedOnes()
         {
-            var dossier = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            Directory.CreateDirectory(dossier);
-            File.Delete(Path.Combine(dossier, "BeldeLio.db3"));
-            var app = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeldeLio.Android.UI.dll");
             ContextApplication.FlagReceptionParametrageApplicationReussie = false;
             ContextMetier.NombreDeVideosEnregistrables = 0;
 
-            var device = AndroidDevice.Start(app);
+            var device = Telephone.Demarrer();
             for (int i = 0; i < 20 && !ContextApplication.FlagReceptionParametrageApplicationReussie; i++) device.Run("wait 500");
             Assert.True(ContextApplication.FlagReceptionParametrageApplicationReussie);
             Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
@@ -60,7 +51,7 @@ namespace BeldeLio.Android.UI.Tests
             {
                 ContextApplication.FlagReceptionParametrageApplicationReussie = false;
                 ContextMetier.NombreDeVideosEnregistrables = 0;
-                AndroidDevice.Start(app).Run("wait 500");
+                AndroidDevice.Start(Telephone.Application).Run("wait 500");
                 Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
                 Assert.False(ContextApplication.FlagReceptionParametrageApplicationReussie);
             }
