@@ -137,9 +137,15 @@ namespace BeldeLio.Device
                 foreach (var shown in Shown(child, withDrawer)) yield return shown;
         }
 
+        // The activity's side-menu layout, null when it has none.
+        private static DrawerLayout DrawerLayoutOf(Activity activity)
+        {
+            return activity.Window.DecorView.Find(view => view is DrawerLayout) as DrawerLayout;
+        }
+
         private static DrawerLayout Drawer()
         {
-            var drawer = (DrawerLayout)Top().Window.DecorView.Find(view => view is DrawerLayout);
+            var drawer = DrawerLayoutOf(Top());
             Check(drawer != null && drawer.Drawer is ListView, "no side menu");
             return drawer;
         }
@@ -169,7 +175,7 @@ namespace BeldeLio.Device
                 if (dialog.Cancelable) dialog.Dismiss();
                 return;
             }
-            var drawer = Top().Window.DecorView.Find(view => view is DrawerLayout) as DrawerLayout;
+            var drawer = DrawerLayoutOf(Top());
             if (drawer != null && drawer.Opened) drawer.CloseDrawer(drawer.Drawer);
             else Top().OnBackPressed();
         }
@@ -193,7 +199,7 @@ namespace BeldeLio.Device
             var host = top as FragmentActivity;
             if (host != null) screen.AppendLine("fragment: " + string.Join(", ", host.SupportFragmentManager.Fragments.Select(fragment => fragment.GetType().Name)));
             screen.AppendLine("action bar: " + string.Join(" ", new[] { top.ActionBar.HomeButtonEnabled ? "home" : null }.Concat(Menu(top).Select(item => item.IdName)).Where(name => name != null)));
-            var drawer = top.Window.DecorView.Find(view => view is DrawerLayout) as DrawerLayout;
+            var drawer = DrawerLayoutOf(top);
             if (drawer != null && drawer.Drawer is ListView)
             {
                 var rows = drawer.Drawer.Children.Select((row, index) => (index + 1) + " " + string.Join(" ", Shown(row).OfType<TextView>().Select(text => text.Text)));

@@ -18,8 +18,8 @@
 //   wait [ms]             let ms milliseconds pass (the device sleeps at most 5 s of them and its clock,
 //                         which the recorder's time limit reads, skips the rest), then run until idle
 //   screen                print the screen only
-// After each command the device runs the UI thread until it is idle (and pending service replies are
-// in), then prints the screen: activity, fragment, action bar, side menu, views with an id, dialogs,
+// After each command the device runs the UI thread until it is idle (no upload running, no progress
+// dialog waiting for a service reply), then prints the screen: activity, fragment, action bar, side menu, views with an id, dialogs,
 // toast, outside app, intents, clipboard, camera.
 using System;
 using System.IO;

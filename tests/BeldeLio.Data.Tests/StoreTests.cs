@@ -22,8 +22,6 @@ namespace BeldeLio.Data.Tests
 
         public StoreTests()
         {
-            if (Environment.GetEnvironmentVariable("BELDELIO_SERVICE_URL") == null)
-                Environment.SetEnvironmentVariable("BELDELIO_SERVICE_URL", "http://127.0.0.1:8731/ServiceSOAPBeldeLio.svc");
             Connectivite.CONNEXION_INTERNET_3G = Connectivite.CONNEXION_INTERNET_WIFI = false;
             Directory.CreateDirectory(_dossier);
             File.Delete(Path.Combine(_dossier, "BeldeLio.db3"));

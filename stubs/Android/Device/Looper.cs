@@ -69,8 +69,9 @@ namespace Android.Device
             return result;
         }
 
-        // Returns once the queue is empty, no service call is pending, no progress dialog says the app
-        // waits for one, and nothing ran for quietMs; or after maxMs.
+        // Returns once the queue is empty, no async void handler of the app (the share buttons' upload) is
+        // still running, no progress dialog says the app waits for a service reply, and nothing ran for
+        // quietMs; or after maxMs.
         internal static void WaitIdle(int quietMs, int maxMs)
         {
             var deadline = Clock.ElapsedMilliseconds + maxMs;
@@ -115,7 +116,8 @@ namespace Android.Device
             internal TargetInvocationException(Exception inner) : base(inner.Message, inner) { }
         }
 
-        // Posts to the UI queue; counts the asynchronous operations (service calls) started on it.
+        // Posts to the UI queue; counts the async void handlers started on it (the compiler reports them
+        // here; Mono's WCF client does not use the context, its replies come on pool threads).
         private sealed class UiSynchronizationContext : SynchronizationContext
         {
             public override void Post(SendOrPostCallback d, object state) { Looper.Post(() => d(state)); }

@@ -1,4 +1,5 @@
 using BeldeLio.Core.Videos;
+using SQLite;
 
 namespace BeldeLio.Data.SQLite.Videos
 {
@@ -16,12 +17,17 @@ namespace BeldeLio.Data.SQLite.Videos
 
         public VideoMobile[] GetVideosEnvoyees(int __utilisateurId)
         {
-            return _connexion.Table<VideoMobile>().Where(v => v.UtilisateurId == __utilisateurId && v.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine).ToArray();
+            return VideosEnvoyees(__utilisateurId).ToArray();
         }
 
         public int GetNombreVideos(int __utilisateurId)
         {
-            return _connexion.Table<VideoMobile>().Where(v => v.UtilisateurId == __utilisateurId && v.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine).Count();
+            return VideosEnvoyees(__utilisateurId).Count();
+        }
+
+        private TableQuery<VideoMobile> VideosEnvoyees(int __utilisateurId)
+        {
+            return _connexion.Table<VideoMobile>().Where(v => v.UtilisateurId == __utilisateurId && v.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine);
         }
 
         public void PassageVideoEnvoiEnCoursVersEnAttente()
