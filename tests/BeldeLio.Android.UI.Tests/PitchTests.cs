@@ -239,6 +239,28 @@ namespace BeldeLio.Android.UI.Tests
         }
 
         [Fact]
+        public void Share_WhenTheHostHasNoRoomLeft_SaysSoOnce_AndTriesNoMoreUploads()
+        {
+            Demarrer(true);
+            NouveauPitch("Sans place");
+            var erreur = "dialog: \"" + StringsFr.ERREUR_DURANT_ENVOI + "\" [Ok]";
+            Environment.SetEnvironmentVariable("BELDELIO_VIMEO_QUOTA", "0");
+            try
+            {
+                Assert.Single(Regex.Matches(_device.Run("tap btnPartager"), Regex.Escape(erreur)));
+                _device.Run("dialog Ok");
+                Assert.DoesNotContain(erreur, _device.Run("wait 3000"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BELDELIO_VIMEO_QUOTA", null);
+            }
+            Assert.DoesNotContain(erreur, _device.Run("wait 1000"));
+            Assert.Equal(EnumRetourEnvoiVideo.VideoEnAttente, PitchStocke().EtatVideo);
+            Assert.Null(PitchStocke().UrlVimeo);
+        }
+
+        [Fact]
         public void MesPitchs_ListsLocalAndSentPitches_PlaysOrOpensThem_SharesAndDeletesThem()
         {
             Demarrer(true);

@@ -191,9 +191,9 @@ namespace BeldeLio.Android.UI.Classes
 					retourEnvoiVideo = videoMetier.EnvoyerVideoEnregistre(_videoAEnvoyer);
 				}
 
-				// No network and a reached quota are treated as retryable; success and an error
-				// are both final and go to the notification step.
-				if (retourEnvoiVideo == EnumRetourEnvoiVideo.PasDeNet || retourEnvoiVideo == EnumRetourEnvoiVideo.QuotaAtteint)
+				// Only no network is retried; success and an error are both final and go to the
+				// notification step. A reached quota is final too: its dialog says to share again later.
+				if (retourEnvoiVideo == EnumRetourEnvoiVideo.PasDeNet)
 				{
 					GestionRenvoiVideos();
 				}
