@@ -1,4 +1,4 @@
-# Sourced by .ci/run and ./start: starts the SOAP service stand-in (already built) on 127.0.0.1 (port
+# Sourced by ./test and ./start: starts the SOAP service stand-in (already built) on 127.0.0.1 (port
 # BELDELIO_SERVICE_PORT, default 8731) in the
 # background, with its output in $1, waits for its ready line, exports BELDELIO_SERVICE_URL and stops it at exit.
 mono stubs/ServiceBeldeLio/bin/Debug/net48/ServiceBeldeLio.exe ${BELDELIO_SERVICE_PORT:-8731} > "$1" 2>&1 &

@@ -11,9 +11,12 @@ using BeldeLio.SrvMetier.Core.Utilisateurs;
 using BeldeLio.SrvMetier.Core.Videos;
 using Xunit;
 
+// The app makes its service calls one after another through its one WCF client; its tests do too.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BeldeLio.Data.Service.Tests
 {
-    // The wrappers against the running ServiceBeldeLio stand-in (.ci/run starts it at BELDELIO_SERVICE_URL).
+    // The wrappers against the running ServiceBeldeLio stand-in (./test starts it at BELDELIO_SERVICE_URL).
     public class ServiceTests
     {
         public ServiceTests()

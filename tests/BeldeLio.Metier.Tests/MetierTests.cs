@@ -15,7 +15,7 @@ namespace BeldeLio.Metier.Tests
 {
     // VideoMetier and ParametreMetier as the app calls them, on the Vimeo stand-in (in-process), the
     // phone's store (metier.runsettings sets HOME, Mono's Personal folder) and the SOAP stand-in that
-    // .ci/run starts. Each test starts from an empty store; videos belong to the server's user 1.
+    // ./test starts. Each test starts from an empty store; videos belong to the server's user 1.
     public class MetierTests
     {
         private readonly string _dossier = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Videos");
