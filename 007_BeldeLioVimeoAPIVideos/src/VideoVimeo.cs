@@ -93,9 +93,9 @@ namespace BeldeLio.VimeoAPI.Videos
                                                     __videoMobile.UrlVimeo = url;
                                                     __videoMobile.TailleEnvoye = tailleVideo;
                                                     EnvoiTagUtilisateur(__videoMobile);
-                                                    // This stops the last progress-report thread started
-                                                    // during the upload.
-                                                    _threadAvancementEnvoiVideo.Abort();
+                                                    // Waits for the last progress-report thread started
+                                                    // during the upload (none for an empty stream).
+                                                    _threadAvancementEnvoiVideo?.Join();
                                                     _threadAvancementEnvoiVideo = null;
                                                     reponse = EnumRetourEnvoiVideo.EnvoiTermine;
                                                 }
@@ -157,17 +157,18 @@ namespace BeldeLio.VimeoAPI.Videos
                         int count;
                         int numeroBloc = 1;
 
-                        // Each 10 KB block written triggers a progress report.
+                        // Each 10 KB block written triggers a progress report of the bytes written so far.
                         while ((count = reader.Read(buffer, 0, bufferLength)) > 0)
                         {
                             numeroBloc++;
                             writer.Write(buffer, 0, count);
-                            AvancementTransfert(numeroBloc * bufferLength);
+                            __nbrByteTransfere += count;
+                            AvancementTransfert(__nbrByteTransfere);
                         }
                     }
             }
-            // The PUT only finishes when the response is read. This step is skipped if the upload
-            // was cancelled.
+            // The PUT only finishes when the response is read. If the upload was cancelled, the
+            // request is aborted instead.
             if (!VideoVimeo._flagThreadDoitSArreter)
             {
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -177,6 +178,8 @@ namespace BeldeLio.VimeoAPI.Videos
                 // Closing the response gives its connection back: the client holds two per host.
                 response.Close();
             }
+            else
+                request.Abort();
         }
 
         private void UploadFichier2VersionPrecedente(Stream __streamVideo, string __uri, ref int __nbrByteTransfere)

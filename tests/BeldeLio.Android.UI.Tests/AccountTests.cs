@@ -1,5 +1,6 @@
 using System;
 using BeldeLio.Core.Traductions;
+using BeldeLio.Data.Service;
 using BeldeLio.Device;
 using Xunit;
 
@@ -70,10 +71,10 @@ namespace BeldeLio.Android.UI.Tests
             Assert.Contains("etLoggin_UserPassword EditText \"\" hint=\"Mot de passe\" bg=#55FF0000", sansMotDePasse);
             Assert.Contains(Dialogue(StringsFr.LOGIN_MOT_DE_PASSE_NON_VALIDE), Run("dialog 1", "type etLoggin_UserPassword mauvais", "done etLoggin_UserPassword"));
             var horsLigne = Run("dialog 1", "net off", "type etLoggin_UserPassword " + MotDePasse, "tap btnLoggin_SeConnecter");
-            Assert.DoesNotContain("dialog", horsLigne);
+            Assert.Contains(Dialogue(StringsFr.PAS_DE_CONNEXION_INTERNET), horsLigne);
             Assert.DoesNotContain("progress", horsLigne);
             Assert.Contains("fragment: ConnexionCompteFragment", horsLigne);
-            Run("net on");
+            Run("dialog 1", "net on");
         }
 
         [Fact]
@@ -91,6 +92,26 @@ namespace BeldeLio.Android.UI.Tests
             Assert.Contains("toast: " + StringsFr.CREATION_DEPUIS_FACEBOOK, creation);
             Assert.Contains(Dialogue(string.Format(StringsFr.CREATION_COMPTE_BELDELIO_EFFECTUE, "Petit Lea")), creation);
             Assert.Contains("txbPrenom EditText \"Lea\"", Run("dialog 1"));
+
+            // The service cannot be reached: the sign-in says so and waits no more.
+            Run("action action_deconnexion", "dialog 1");
+            var service = Environment.GetEnvironmentVariable("BELDELIO_SERVICE_URL");
+            Environment.SetEnvironmentVariable("BELDELIO_SERVICE_URL", "http://127.0.0.1:9/ServiceSOAPBeldeLio.svc");
+            Environment.SetEnvironmentVariable("BELDELIO_FACEBOOK_USER", "100000000000002;Paul;Durand");
+            GestionCreationService.Instance.CloseService();
+            try
+            {
+                var echec = Run("tap btnFacebookConnexion");
+                Assert.Contains(Dialogue(StringsFr.PAS_DE_CONNEXION_PAR_FACEBOOK), echec);
+                Assert.DoesNotContain("progress", echec);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BELDELIO_SERVICE_URL", service);
+                Environment.SetEnvironmentVariable("BELDELIO_FACEBOOK_USER", null);
+                GestionCreationService.Instance.CloseService();
+                GestionCreationService.ServiceSoapMobile = GestionCreationService.Instance.CreateService();
+            }
         }
 
         [Fact]
@@ -106,7 +127,7 @@ namespace BeldeLio.Android.UI.Tests
         }
 
         [Fact]
-        public void CreateAccountAlertsOnMissingFieldsUnequalPasswordsAndTakenEmail()
+        public void CreateAccountAlertsOnMissingFieldsUnequalPasswordsTakenAndInvalidEmail()
         {
             Assert.Contains(Dialogue(StringsFr.CORRECTION_SAISIE), Demarrer("tap btnCreationCompte", "tap btnCreation"));
             var inegaux = Run("dialog 1", "type TBEmail " + Email, "type TBNom Leroy", "type TBPrenom Anne",
@@ -116,6 +137,9 @@ namespace BeldeLio.Android.UI.Tests
             var pris = Run("dialog 1", "type TBPassword2 secret1", "done TBPassword2");
             Assert.Contains(Dialogue(StringsFr.EMAIL_POUR_CREATION_COMPTE_BELDELIO_EXISTE), pris);
             Assert.Contains("fragment: CreationCompteFragment", pris);
+            var invalide = Run("dialog 1", "type TBEmail claire.martin", "tap btnCreation");
+            Assert.Contains(Dialogue(StringsFr.ADRESSE_EMAIL_NON_VALIDE), invalide);
+            Assert.Contains("fragment: CreationCompteFragment", invalide);
         }
 
         [Fact]
@@ -145,12 +169,14 @@ namespace BeldeLio.Android.UI.Tests
             CreerCompte(email, "Leroy", "Anne", "secret1");
             var sauve = Run("dialog 1", "type txbPrenom Annette", "tap btnValidation");
             Assert.Contains(Dialogue(string.Format(StringsFr.MODIFICATION_COMPTE_BELDELIO_EFFECTUE, email)), sauve);
-            var question = Run("dialog 1", "type txbNom Lebrun", "menu 1");
-            Assert.Contains(Dialogue(StringsFr.MODIFICATION_FAITE) + " [" + StringsFr.OUI + "] [" + StringsFr.NON + "]", question);
+            var question = Dialogue(StringsFr.MODIFICATION_FAITE) + " [" + StringsFr.OUI + "] [" + StringsFr.NON + "]";
+            Assert.Contains(question, Run("dialog 1", "type txbNom Lefort", "menu 3"));
+            Assert.Contains(Dialogue(string.Format(StringsFr.MODIFICATION_COMPTE_BELDELIO_EFFECTUE, email)), Run("dialog " + StringsFr.OUI));
+            Assert.Contains(question, Run("dialog 1", "type txbNom Lebrun", "menu 1"));
             Assert.Contains("fragment: CameraFragment", Run("dialog " + StringsFr.NON));
             var relu = Run("menu 2");
             Assert.Contains("txbPrenom EditText \"Annette\"", relu);
-            Assert.Contains("txbNom EditText \"Leroy\"", relu);
+            Assert.Contains("txbNom EditText \"Lefort\"", relu);
             Assert.Contains(Dialogue(StringsFr.DECONNEXION_EFFECTUE), Run("action action_deconnexion"));
             Assert.Contains("fragment: ConnexionCompteFragment", Run("dialog 1", "menu 1", "menu 2"));
             var service = Run("type etLoggin_UserLogin " + email, "type etLoggin_UserPassword secret1", "tap btnLoggin_SeConnecter", "dialog 1");

@@ -96,7 +96,7 @@ namespace BeldeLio.Android.UI.Tests
         }
 
         [Fact]
-        public void Record_IsCancelledByATapDuringTheCountdown_NeedsThirtyMegabytes_AndEndsAtFortyTwoSeconds()
+        public void Record_IsCancelledByATapDuringTheCountdown_NeedsAWritableFolderAndThirtyMegabytes_AndEndsAtFortyTwoSeconds()
         {
             Demarrer(false);
             _device.Run("tap btnRecStop");
@@ -104,6 +104,23 @@ namespace BeldeLio.Android.UI.Tests
             var annule = _device.Run("wait 1000");
             Assert.Contains("btnRecStop ImageButton image=btn_rec_video", annule);
             Assert.DoesNotContain("chiffre_", annule);
+
+            // The storage's BeldeLio entry is a file: the recorder cannot open its output and the take does not start.
+            var dossier = Path.Combine(global::Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "BeldeLio");
+            if (Directory.Exists(dossier)) Directory.Move(dossier, dossier + ".mis");
+            File.WriteAllText(dossier, "");
+            try
+            {
+                _device.Run("tap btnRecStop");
+                var refuse = _device.Run("wait 3500");
+                Assert.Contains("fragment: CameraFragment", refuse);
+                Assert.Contains("btnRecStop ImageButton image=btn_rec_video", refuse);
+            }
+            finally
+            {
+                File.Delete(dossier);
+                if (Directory.Exists(dossier + ".mis")) Directory.Move(dossier + ".mis", dossier);
+            }
 
             _device.Run("free 30");
             Assert.Contains("dialog: \"" + StringsFr.PAS_ASSEZ_PLACE_SUR_DISQUE + "\" [Ok]", _device.Run("tap btnRecStop"));
@@ -116,7 +133,7 @@ namespace BeldeLio.Android.UI.Tests
         }
 
         [Fact]
-        public void Review_PlaysAndPauses_RedoDeletesTheTake_BackAsks_AndKeepSavesThePitchWithItsImage()
+        public void Review_PlaysAndPauses_RedoDeletesTheTake_LeavingAsksThenDeletesIt_AndKeepSavesThePitchWithItsImage()
         {
             Demarrer(false);
             Enregistrer();
@@ -133,6 +150,15 @@ namespace BeldeLio.Android.UI.Tests
             Assert.Contains("fragment: VisualisationFragment", _device.Run("dialog Non"));
             Assert.Contains("dialog: \"" + StringsFr.SUPPRESSION_VIDEO_SORTIE_FENETRE + "\" [Oui] [Non]", _device.Run("menu 3"));
             _device.Run("dialog Non");
+            _device.Run("menu 3");
+            Assert.Contains("dialog: \"" + StringsFr.SUPPRESSION_VIDEO_SORTIE_FENETRE + "\" [Oui] [Non]", _device.Run("menu 1"));
+            var deuxieme = ContextApplication.AbsoluteStringUrlVideo;
+            Assert.Contains("fragment: CameraFragment", _device.Run("dialog Oui"));
+            Assert.False(File.Exists(deuxieme));
+            Enregistrer();
+            _device.Run("back");
+            Assert.Contains("fragment: CameraFragment", _device.Run("dialog Oui"));
+            Enregistrer();
 
             var pitch = _device.Run("tap btnEnvoyerVideo");
             Assert.Contains("fragment: MonPitchFragment", pitch);
@@ -191,8 +217,15 @@ namespace BeldeLio.Android.UI.Tests
             Assert.Contains("clipboard: " + lien, copie);
             Assert.Contains("toast: " + StringsFr.LIEN_COPIER_PRESSE_PAPIER, copie);
 
+            // PeNet reports nothing back: the next Partager opens the channel after it. A sent pitch is
+            // shared at the quota too.
             _device.Run("tap btnPeNet");
+            _device.Run("tap btnMail");
+            ContextMetier.NombreVideosEnvoyees = ContextMetier.NombreDeVideosEnregistrables;
             Assert.Contains("outside app: android.intent.action.VIEW data=" + ContextMetier.UrlLienPeNet + "?id=" + stocke.UrlVimeo + "&email=claire.martin%40example.org&nom=Martin&prenom=Claire&commentaire=", _device.Run("tap btnPartager"));
+            _device.Run("result ok");
+            Assert.Contains("outside app: android.intent.action.SEND type=message/rfc822 android.intent.extra.EMAIL= android.intent.extra.TEXT=" + lien, _device.Run("tap btnPartager"));
+            ContextMetier.NombreVideosEnvoyees = 0;
 
             // A new description of a sent pitch goes to the server too: Mes Pitchs reloads it from there.
             _device.Run("result ok");
@@ -212,10 +245,14 @@ namespace BeldeLio.Android.UI.Tests
             Assert.Contains("activity: MainActivity > ForResultActivity", _device.Run("dialog Ok"));
             Assert.Contains("fragment: MonPitchFragment", Connexion());
 
+            _device.Run("tap btnMail");
             _device.Run("net off");
-            Assert.Contains("dialog: \"" + StringsFr.PAS_DE_CONNEXION_INTERNET + "\" [Ok]", _device.Run("tap btnPartager"));
+            var horsLigne = _device.Run("tap btnPartager");
+            Assert.Contains("dialog: \"" + StringsFr.PAS_DE_CONNEXION_INTERNET + "\" [Ok]", horsLigne);
+            Assert.DoesNotContain("outside app:", horsLigne);
             _device.Run("dialog Ok");
             _device.Run("net on");
+            _device.Run("tap btnMail");
 
             ContextMetier.NombreVideosEnvoyees = ContextMetier.NombreDeVideosEnregistrables;
             Assert.Contains("dialog: \"" + string.Format(StringsFr.QUOTA_VIDEO_ENVOYEE_ATTEINT, ContextMetier.NombreDeVideosEnregistrables) + "\" [Ok]", _device.Run("tap btnPartager"));
@@ -225,8 +262,7 @@ namespace BeldeLio.Android.UI.Tests
 
             _device.Run("tap btnFacebook");
             Assert.Contains("dialog: \"" + StringsFr.APPLICATION_FACEBOOK_NON_TROUVEE + "\" [Ok]", _device.Run("tap btnPartager"));
-            _device.Run("dialog Ok");
-            _device.Run("tap btnFacebook");
+            Assert.Contains("btnFacebook ImageButton image=IconeFBOff", _device.Run("dialog Ok"));
             _device.Run("tap btnTwitter");
             Assert.Contains("dialog: \"" + StringsFr.APPLICATION_TWITTER_NON_TROUVEE + "\" [Ok]", _device.Run("tap btnPartager"));
             _device.Run("dialog Ok");
@@ -234,6 +270,7 @@ namespace BeldeLio.Android.UI.Tests
             _device.Run("app com.facebook.katana/com.facebook.composer.shareintent.ImplicitShareIntentHandler");
             _device.Run("app com.twitter.android/com.twitter.composer.ComposerActivity");
             _device.Run("tap btnFacebook");
+            _device.Run("tap btnTwitter");
             Assert.Contains("outside app: android.intent.action.SEND type=text/plain component=com.facebook.katana/", _device.Run("tap btnPartager"));
             Assert.Contains("outside app: android.intent.action.SEND type=text/plain component=com.twitter.android/", _device.Run("result ok"));
         }

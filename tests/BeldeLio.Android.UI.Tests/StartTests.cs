@@ -33,7 +33,7 @@ namespace BeldeLio.Android.UI.Tests
         }
 
         // The start loads the app's parameters from the service (and keeps them in the store), and
-        // offline from that cache; only a served reply sets the flag.
+        // offline from that cache; either completes the start.
         [Fact]
         public void StartLoadsTheServedParameters_AndOfflineTheCachedOnes()
         {
@@ -53,7 +53,7 @@ namespace BeldeLio.Android.UI.Tests
                 ContextMetier.NombreDeVideosEnregistrables = 0;
                 AndroidDevice.Start(Telephone.Application).Run("wait 500");
                 Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
-                Assert.False(ContextApplication.FlagReceptionParametrageApplicationReussie);
+                Assert.True(ContextApplication.FlagReceptionParametrageApplicationReussie);
             }
             finally
             {

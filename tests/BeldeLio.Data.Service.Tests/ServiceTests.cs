@@ -75,6 +75,29 @@ namespace BeldeLio.Data.Service.Tests
         }
 
         [Fact]
+        public void TwoCallsAtOnce_EachGetItsOwnReply()
+        {
+            var claire = new UtilisateurDataWCF();
+            var inconnu = new UtilisateurDataWCF();
+            var reponseClaire = new TaskCompletionSource<object>();
+            var reponseInconnu = new TaskCompletionSource<object>();
+            claire.OnGetUtilisateurByEmailEtMdpCompleted += (sender, e) => reponseClaire.TrySetResult(sender);
+            inconnu.OnGetUtilisateurByEmailEtMdpCompleted += (sender, e) => reponseInconnu.TrySetResult(sender);
+            claire.GetUtilisateurByEmailEtMdpAsync("claire.martin@example.org", "pitch2014");
+            inconnu.GetUtilisateurByEmailEtMdpAsync("claire.martin@example.org", "mauvais");
+            Assert.True(Task.WaitAll(new Task[] { reponseClaire.Task, reponseInconnu.Task }, 10000), "no reply from the service in 10 s");
+            Assert.Equal(1, ((Utilisateur)reponseClaire.Task.Result).UtilisateurId);
+            Assert.Equal(-1, ((Utilisateur)reponseInconnu.Task.Result).UtilisateurId);
+        }
+
+        [Fact]
+        public void AClosedClient_IsReplacedAtTheNextCall()
+        {
+            GestionCreationService.Instance.CloseService();
+            Assert.Equal(1, Connexion("claire.martin@example.org", "pitch2014").UtilisateurId);
+        }
+
+        [Fact]
         public void FacebookLogin_GivesTheUser_AndAnUnknownIdGivesMinusOne()
         {
             var wrapper = new UtilisateurDataWCF();

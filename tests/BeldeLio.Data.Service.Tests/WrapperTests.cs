@@ -9,7 +9,8 @@ using Xunit;
 
 namespace BeldeLio.Data.Service.Tests
 {
-    // The wrappers hand the generated client's reply on to their own On...Completed event.
+    // The wrappers hand the generated client's reply to their own call (its user state) on to their own
+    // On...Completed event.
     public class WrapperTests
     {
         public WrapperTests()
@@ -26,12 +27,12 @@ namespace BeldeLio.Data.Service.Tests
             wrapper.OnGetParametresCompleted += (sender, e) => received = sender;
 
             var reply = new[] { new Parametre { Nom = "VersionApplication", Valeur = "2" } };
-            wrapper.GetParametresCompleted(null, new GetParametresCompletedEventArgs(new object[] { reply }, null, false, null));
+            wrapper.GetParametresCompleted(null, new GetParametresCompletedEventArgs(new object[] { reply }, null, false, wrapper));
             var list = Assert.IsType<List<Parametre>>(received);
             Assert.Equal("2", Assert.Single(list).Valeur);
 
             var fault = new TimeoutException("no reply");
-            wrapper.GetParametresCompleted(null, new GetParametresCompletedEventArgs(null, fault, false, null));
+            wrapper.GetParametresCompleted(null, new GetParametresCompletedEventArgs(null, fault, false, wrapper));
             var error = Assert.IsAssignableFrom<Exception>(received);
             Assert.Same(fault, error.InnerException);
         }
@@ -44,10 +45,10 @@ namespace BeldeLio.Data.Service.Tests
             wrapper.OnGetUtilisateurByEmailEtMdpCompleted += (sender, e) => received = sender;
 
             var user = new Utilisateur { UtilisateurId = 7, Email = "a@b.fr" };
-            wrapper.GetUtilisateurByEmailEtMdpCompleted(null, new GetUtilisateurByEmailEtMdpCompletedEventArgs(new object[] { user }, null, false, null));
+            wrapper.GetUtilisateurByEmailEtMdpCompleted(null, new GetUtilisateurByEmailEtMdpCompletedEventArgs(new object[] { user }, null, false, wrapper));
             Assert.Same(user, received);
 
-            wrapper.GetUtilisateurByEmailEtMdpCompleted(null, new GetUtilisateurByEmailEtMdpCompletedEventArgs(null, new TimeoutException(), false, null));
+            wrapper.GetUtilisateurByEmailEtMdpCompleted(null, new GetUtilisateurByEmailEtMdpCompletedEventArgs(null, new TimeoutException(), false, wrapper));
             Assert.IsAssignableFrom<Exception>(received);
         }
     }

@@ -9,6 +9,7 @@ using BeldeLio.Data.Utilisateurs;
 using BeldeLio.Data.Videos;
 using BeldeLio.SrvMetier.Core.Parametres;
 using BeldeLio.SrvMetier.Core.Utilisateurs;
+using BeldeLio.SrvMetier.Core.Videos;
 using Xunit;
 
 namespace BeldeLio.Data.Tests
@@ -27,9 +28,10 @@ namespace BeldeLio.Data.Tests
             File.Delete(Path.Combine(_dossier, "BeldeLio.db3"));
         }
 
+        // A Facebook sign-in's reply: its user is always remembered.
         private static void ReponseConnexion(IUtilisateurData data)
         {
-            data.GetUtilisateurByEmailEtMdpCompleted(new Utilisateur { UtilisateurId = 12, Email = "a@b.fr", MotDePasse = "secret" }, EventArgs.Empty);
+            data.GetUtilisateurByFacebookIdCompleted(new Utilisateur { UtilisateurId = 12, Email = "a@b.fr", MotDePasse = "secret" }, EventArgs.Empty);
         }
 
         [Fact]
@@ -55,6 +57,16 @@ namespace BeldeLio.Data.Tests
 
             ReponseConnexion(data);
             Assert.Equal(id, data.GetUtilisateurSeSouvenir().ID);
+        }
+
+        [Fact]
+        public void ServerVideos_KeepTheirTitle()
+        {
+            var data = FactoryData.CreateVideoData();
+            object liste = null;
+            data.OnGetVideosCompleted += (sender, e) => liste = sender;
+            data.GetVideosCompleted(new List<Video> { new Video { Titre = "Pitch", UrlVimeo = "42", Utilisateur = new Utilisateur { UtilisateurId = 12 } } }, EventArgs.Empty);
+            Assert.Equal("Pitch", Assert.Single((List<VideoMobile>)liste).Titre);
         }
 
         [Fact]

@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
+using BeldeLio.Core.Parametres;
+using BeldeLio.Core.Utilisateur;
 using BeldeLio.Core.Videos;
 using BeldeLio.Data.Classes;
 using BeldeLio.iOS.Metier.Classes;
@@ -121,8 +125,12 @@ namespace BeldeLio.Metier.Tests
             IVideoMetier metier = FactoryMetier.CreateVideoMetier();
             Assert.Equal(EnumRetourEnvoiVideo.EnvoiTermine, Envoi(metier, 20000));
             VideoMobile video = Assert.Single(metier.GetVideosEnvoyees(1));
+            // A change of a pitch not sent is only stored; the save of a sent one marks the list for refresh.
+            metier.ModificationVideo(new VideoMobile { UtilisateurId = 1, EtatVideo = EnumRetourEnvoiVideo.VideoEnAttente });
+            ContextMetier.FlagListeVideosAActualiser = false;
             Attendre(h => metier.OnSaveVideoCompleted += h, () => metier.SaveVideo(video));
             Assert.True(video.VideoId > 0);
+            Assert.True(ContextMetier.FlagListeVideosAActualiser);
 
             Assert.Equal(true, Attendre(h => metier.OnSupprimerVideoCompleted += h, () => metier.SupprimerVideo(video)));
             Assert.Null(_hote.vimeo_videos_getInfo(video.UrlVimeo));
@@ -140,15 +148,54 @@ namespace BeldeLio.Metier.Tests
             ContextMetier.VimeoConsumerKey = null;
             ContextMetier.NombreDeVideosEnregistrables = 0;
             Connectivite.CONNEXION_INTERNET_3G = Connectivite.CONNEXION_INTERNET_WIFI = false;
-            FactoryMetier.CreateParametreMetier().GetParametres();
+            metier = FactoryMetier.CreateParametreMetier();
+            Assert.Equal(true, Attendre(h => metier.OnGetParametresCompleted += h, metier.GetParametres));
             Assert.Equal("cle-vimeo-locale", ContextMetier.VimeoConsumerKey);
             Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
+        }
+
+        [Fact]
+        public void AnEmailSignInWithRememberMeUnticked_IsNotRemembered()
+        {
+            var metier = FactoryMetier.CreateUtilisateurMetier();
+            var utilisateur = new UtilisateurMobile { Email = "claire.martin@example.org", MotDePasse = "pitch2014", SeSouvenirChecke = false };
+            Assert.Equal(1, ((UtilisateurMobile)Attendre(h => metier.OnGetUtilisateurByEmailEtMdpCompleted += h, () => metier.GetUtilisateurByEmailEtMdp(utilisateur))).UtilisateurId);
+            Assert.Null(metier.GetUtilisateurSeSouvenir());
+        }
+
+        [Fact]
+        public void AnImageFromTheNetwork_IsSavedWhole()
+        {
+            var libre = new TcpListener(IPAddress.Loopback, 0);
+            libre.Start();
+            string adresse = "http://127.0.0.1:" + ((IPEndPoint)libre.LocalEndpoint).Port + "/";
+            libre.Stop();
+            var image = Enumerable.Range(0, 50000).Select(i => (byte)i).ToArray();
+            var serveur = new HttpListener();
+            serveur.Prefixes.Add(adresse);
+            serveur.Start();
+            try
+            {
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    HttpListenerResponse reponse = serveur.GetContext().Response;
+                    reponse.OutputStream.Write(image, 0, image.Length);
+                    reponse.Close();
+                });
+                string fichier = Path.Combine(_dossier, "image.jpg");
+                Assert.Equal(fichier, ((VideoMetier)FactoryMetier.CreateVideoMetier()).SauvegardeImageLocal(adresse + "image", fichier));
+                Assert.Equal(image, File.ReadAllBytes(fichier));
+            }
+            finally
+            {
+                serveur.Stop();
+            }
         }
 
         // Error paths.
 
         [Fact]
-        public void AVideoWhoseFileIsGone_IsVideoInexistante_AndAServiceFaultGivesFalse()
+        public void AVideoWhoseFileIsGone_IsVideoInexistante_AServiceFaultGivesFalse_AndAnUnknownParameterIsSkipped()
         {
             IVideoMetier metier = FactoryMetier.CreateVideoMetier();
             Assert.Equal(EnumRetourEnvoiVideo.VideoInexistante, metier.EnvoyerVideoEnregistre(new VideoMobile { UrlInterne = Path.Combine(_dossier, "absente.mp4") }));
@@ -158,6 +205,11 @@ namespace BeldeLio.Metier.Tests
             parametres.OnGetParametresCompleted += (sender, e) => retour = sender;
             parametres.GetParametresCompleted(new TimeoutException(), EventArgs.Empty);
             Assert.Equal(false, retour);
+
+            ContextMetier.NombreDeVideosEnregistrables = 0;
+            parametres.GetParametresCompleted(new List<ParametreMobile> { new ParametreMobile { Nom = "Inconnu", Valeur = "1" }, new ParametreMobile { Nom = "NombreDeVideosEnregistrables", Valeur = "10" } }, EventArgs.Empty);
+            Assert.Equal(true, retour);
+            Assert.Equal(10, ContextMetier.NombreDeVideosEnregistrables);
         }
     }
 }

@@ -19,9 +19,9 @@ namespace BeldeLio.Data.LocalStorage.Videos
             // Creation du dossier de sauvegarde des vidéos chargées
             CreationDossier(__urlDossierSauvegarde);
 
-            // The file name is the current time text, so two saves within the same second get the
-            // same path and the earlier copy is deleted.
-            string urlSauvegarde = System.IO.Path.Combine(__urlDossierSauvegarde, DateTime.Now.ToLongTimeString() + __extensionTypeVideo);
+            // The file name is the current date and time, so two saves within the same second get
+            // the same path and the earlier copy is deleted.
+            string urlSauvegarde = System.IO.Path.Combine(__urlDossierSauvegarde, DateTime.Now.ToString("yyyyMMdd_HHmmss") + __extensionTypeVideo);
 
             // On supprime la vidéo si elle existe déjà
             Suppression(urlSauvegarde);

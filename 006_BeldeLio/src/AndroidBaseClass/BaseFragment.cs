@@ -109,11 +109,13 @@ namespace AndroidBaseClass
 		}
 
 		/// <summary>
-		/// Each call builds a new dialog and keeps only the latest, so two calls without a hide
-		/// leave the first one on screen.
+		/// Each call builds a new dialog and keeps only the latest; one still shown is closed
+		/// first, so two calls without a hide leave no dialog behind.
 		/// </summary>
 		public void ShowSpinner()
 		{
+			if (_progress != null)
+				_progress.Dismiss();
 			_progress = new ProgressDialog(this.Activity);
 			_progress.SetCanceledOnTouchOutside(false);
 			_progress.SetTitle(StringsFr.CHARGEMENT);

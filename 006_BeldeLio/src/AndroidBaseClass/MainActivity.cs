@@ -40,6 +40,15 @@ namespace AndroidBaseClass
 			}
 		}
 
+		/// <summary>
+		/// The process-wide handler is removed, so a destroyed activity is not kept nor called.
+		/// </summary>
+		protected override void OnDestroy()
+		{
+			AppDomain.CurrentDomain.UnhandledException -= new UnhandledExceptionEventHandler(HandleExceptions);
+			base.OnDestroy();
+		}
+
 		void HandleExceptions(object sender, UnhandledExceptionEventArgs e)
 		{
 			var exception = (Exception)e.ExceptionObject;

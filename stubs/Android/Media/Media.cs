@@ -46,15 +46,17 @@ namespace Android.Media
 
         public void SetOrientationHint(int degrees) { }
 
+        // Opens the output file, as Android does; a path that cannot be written throws Java's IOException.
         public void Prepare()
         {
             if (_outputFile == null) throw new Java.Lang.IllegalStateException("No output file set");
+            try { _stream = new System.IO.FileStream(_outputFile, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite); }
+            catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { throw new Java.IO.IOException(e.Message); }
         }
 
         // Records into the output file, which grows every 100 ms until Stop or the maximum duration.
         public void Start()
         {
-            _stream = new System.IO.FileStream(_outputFile, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
             _started = Phone.Now;
             _timer = new System.Threading.Timer(_ => Record(), null, 0, 100);
         }

@@ -286,8 +286,7 @@ namespace BeldeLio.Data.Utilisateurs
 			if(Connectivite.ConnexionInternetEtablie())
 			{
 				iUtilisateurDataWCF.OnGetUtilisateurByEmailEtMdpCompleted += new EventHandler(GetUtilisateurByEmailEtMdpCompleted);
-				// Set from the request, but the completion handler overwrites it with true before
-				// saving.
+				// Set from the request; the completion handler saves the user with this choice.
 				_chkSeSouvenirUtilisateurEnCours = __utilisateur.SeSouvenirChecke;
 				iUtilisateurDataWCF.GetUtilisateurByEmailEtMdpAsync(__utilisateur.Email, __utilisateur.MotDePasse);
 			}
@@ -318,8 +317,6 @@ namespace BeldeLio.Data.Utilisateurs
 			else
 			{	
 				Utilisateur __utilisateur = sender as Utilisateur;
-				// A successful online login is always cached as a remembered user.
-				_chkSeSouvenirUtilisateurEnCours = true;
 				
 				UtilisateurMobile __utilisateurMobile = null;
 				// -1 marks an unknown e-mail or password combination.
@@ -442,16 +439,16 @@ namespace BeldeLio.Data.Utilisateurs
 		{
 			IUtilisateurDataWCF iUtilisateurDataWCF = FactoryDataWCF.CreateUtilisateurDataWCF();
 
-			if(Connectivite.ConnexionInternetEtablie())
+			Boolean __connexionEtablie = Connectivite.ConnexionInternetEtablie();
+			if(__connexionEtablie)
 			{
 				// A new WCF object is subscribed on each call.
 				iUtilisateurDataWCF.OnEnvoiEmailCompleted += new EventHandler(EnvoiEmailCompleted);
 				iUtilisateurDataWCF.EnvoiEmailAsync(__login);
 			}
 			
-			// Connectivity is read again here; true means the request was sent, not that the
-			// e-mail was delivered.
-			return Connectivite.ConnexionInternetEtablie();
+			// True means the request was sent, not that the e-mail was delivered.
+			return __connexionEtablie;
 		}
 
 		/// <summary>

@@ -30,6 +30,7 @@ namespace BeldeLio.Data.Videos
                 __videoAConvertir.Height = __video.Height;
                 __videoAConvertir.Width = __video.Width;
                 __videoAConvertir.Commentaire = __video.Commentaires;
+				__videoAConvertir.Titre = __video.Titre;
 				// Needs a non-null Utilisateur on the source video; only its id is kept.
 				__videoAConvertir.UtilisateurId = __video.Utilisateur.UtilisateurId;
 				__videoAConvertir.Valide = __video.Valide;
@@ -57,7 +58,6 @@ namespace BeldeLio.Data.Videos
                 __videoAConvertir.Height = __videoMobile.Height;
                 __videoAConvertir.Width = __videoMobile.Width;
                 __videoAConvertir.Commentaires = __videoMobile.Commentaire;
-				// Titre is copied only in this direction; the reverse conversion does not set it.
 				__videoAConvertir.Titre = __videoMobile.Titre;
 				__videoAConvertir.Valide = __videoMobile.Valide;
                 __videoAConvertir.DateEnregistrement = __videoMobile.DateEnregistrement;

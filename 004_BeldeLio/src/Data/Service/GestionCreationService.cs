@@ -39,10 +39,11 @@ namespace BeldeLio.Data.Service
         /// </summary>
         public ServiceSOAPBeldeLioClient CreateService()
         {
-            if (_service == null)
+            // A closed client cannot be opened again, so a new one replaces it.
+            if (_service == null || _service.State == CommunicationState.Closed)
                 _service = new ServiceSOAPBeldeLioClient(new BasicHttpBinding(), new EndpointAddress(System.Environment.GetEnvironmentVariable("BELDELIO_SERVICE_URL") ?? "http://mobile.example/BeldeLio/Services/ServiceSOAPBeldeLio.svc"));
 
-            if (_service.State == CommunicationState.Closed)
+            if (_service.State == CommunicationState.Created)
                 _service.Open();
             return _service;
         }

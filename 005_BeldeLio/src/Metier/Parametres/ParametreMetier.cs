@@ -37,16 +37,16 @@ namespace BeldeLio.Metier.Parametres
 			//Appel de la méthode permettant de récupérer les paramètres
 			List<ParametreMobile> listeParametreMobile = paramMobileData.GetParametres();
 
-			// A non-null list means the data came back synchronously, so the handler is detached
-			// and the async callback is not expected; otherwise the completion event will deliver
-			// the values.
+			// A non-null list means the data came back synchronously (the cache, offline), so the
+			// handler is detached and the list is handed to it at once; otherwise the completion
+			// event will deliver the values.
 			if (listeParametreMobile != null) 
 			{
 				//Reset de l'évènement
 				paramMobileData.OnGetParametresCompleted -= GetParametresCompleted;
 
 				//Appel de la méthode d'intégration des paramètres
-				IntegrationParametres(listeParametreMobile);
+				GetParametresCompleted(listeParametreMobile, EventArgs.Empty);
 			}
 		}
 
@@ -85,8 +85,8 @@ namespace BeldeLio.Metier.Parametres
 		}
 
 		/// <summary>
-		/// Applies server values to the static ContextMetier settings. Enum.Parse throws for a name
-		/// that is not in EnumParametre, and that stops the remaining parameters.
+		/// Applies server values to the static ContextMetier settings. A name that is not in
+		/// EnumParametre is skipped.
 		/// </summary>
 		private void IntegrationParametres(List<ParametreMobile> __listeParametreMobile)
 		{
@@ -94,7 +94,9 @@ namespace BeldeLio.Metier.Parametres
 			foreach (ParametreMobile param in __listeParametreMobile) 
 			{
 				//Récupère l'enum correspondant au paramètre en cours
-				EnumParametre paramEnum = (EnumParametre)Enum.Parse (typeof(EnumParametre), param.Nom);
+				EnumParametre paramEnum;
+				if (!Enum.TryParse(param.Nom, out paramEnum))
+					continue;
 				
 				//Traite en fonction de l'enum
 				decimal versionApp;

@@ -263,12 +263,11 @@ namespace BeldeLio.Metier.Videos
             HttpWebRequest _requete = (HttpWebRequest)WebRequest.Create(__urlImage);
             WebResponse _reponse = _requete.GetResponse();
             Stream _streamReponse = _reponse.GetResponseStream();            
-            using (BinaryReader _binaryReader = new BinaryReader(_streamReponse))
+            using (MemoryStream _memoryStream = new MemoryStream())
             {
-                // Relies on the response stream reporting its Length; a stream that cannot seek
-                // would throw here.
-                _photo = _binaryReader.ReadBytes((int)_streamReponse.Length);
-                _binaryReader.Close();
+                // A network stream has no Length, so it is read to its end.
+                _streamReponse.CopyTo(_memoryStream);
+                _photo = _memoryStream.ToArray();
             }
 
             // Fermeture objets.
@@ -343,12 +342,13 @@ namespace BeldeLio.Metier.Videos
         }
         public void SupprimerVideoLocal(String __urlVideo)
         {
-            IVideoData __data = FactoryData.CreateVideoData();
+            using (IVideoData __data = FactoryData.CreateVideoData())
+            {
+                VideoMobile _videoMobile = new VideoMobile();
+                _videoMobile.UrlInterne = __urlVideo;
 
-            VideoMobile _videoMobile = new VideoMobile();
-            _videoMobile.UrlInterne = __urlVideo;
-
-            __data.SuppressionVideoLocal(_videoMobile);
+                __data.SuppressionVideoLocal(_videoMobile);
+            }
         }
         /// <summary>
         /// Stores the video locally first and then uploads it, so the record exists even if the
@@ -524,7 +524,8 @@ namespace BeldeLio.Metier.Videos
         #region Methodes Modification video
 
         /// <summary>
-        /// Must be called before SaveVideo so that the completion handler sees the flag.
+        /// The flag is set before SaveVideo so that the completion handler sees it. An unsent video
+        /// is only saved locally, with no completion, so the flag is cleared once SaveVideo returns.
         /// </summary>
         public void ModificationVideo(VideoMobile __videoMobile)
         {
@@ -533,6 +534,7 @@ namespace BeldeLio.Metier.Videos
                 _flagModificationVideo = true;
             }
             SaveVideo(__videoMobile);
+            _flagModificationVideo = false;
         } 
         #endregion
 

@@ -18,12 +18,16 @@ namespace BeldeLio.Data.Service.Parametres
 
         public void GetParametresAsync()
         {
+            GestionCreationService.ServiceSoapMobile.GetParametresCompleted -= new EventHandler<GetParametresCompletedEventArgs>(GetParametresCompleted);
             GestionCreationService.ServiceSoapMobile.GetParametresCompleted += new EventHandler<GetParametresCompletedEventArgs>(GetParametresCompleted);
-            GestionCreationService.ServiceSoapMobile.GetParametresAsync();
+            GestionCreationService.ServiceSoapMobile.GetParametresAsync(this);
         }
 
         public void GetParametresCompleted(object sender, GetParametresCompletedEventArgs e)
         {
+            // Every wrapper listens on the one shared client: a reply to another wrapper's call
+            // (its user state) is left to that wrapper.
+            if (e != null && e.UserState != this) return;
             try
             {
                 List<Parametre> __parametres = null;

@@ -18,12 +18,16 @@ namespace BeldeLio.Data.Service.Utilisateurs
 
         public void GetUtilisateurByEmailEtMdpAsync(string __email, string __mdp)
         {
+            GestionCreationService.ServiceSoapMobile.GetUtilisateurByEmailEtMdpCompleted -= new EventHandler<GetUtilisateurByEmailEtMdpCompletedEventArgs>(GetUtilisateurByEmailEtMdpCompleted);
             GestionCreationService.ServiceSoapMobile.GetUtilisateurByEmailEtMdpCompleted += new EventHandler<GetUtilisateurByEmailEtMdpCompletedEventArgs>(GetUtilisateurByEmailEtMdpCompleted);
-            GestionCreationService.ServiceSoapMobile.GetUtilisateurByEmailEtMdpAsync(__email, __mdp);
+            GestionCreationService.ServiceSoapMobile.GetUtilisateurByEmailEtMdpAsync(__email, __mdp, this);
         }
 
         public void GetUtilisateurByEmailEtMdpCompleted(object sender, GetUtilisateurByEmailEtMdpCompletedEventArgs e)
         {
+            // Every wrapper listens on the one shared client: a reply to another wrapper's call
+            // (its user state) is left to that wrapper.
+            if (e != null && e.UserState != this) return;
             try
             {
                 Utilisateur __utilisateur = null;
@@ -53,12 +57,14 @@ namespace BeldeLio.Data.Service.Utilisateurs
 		public void GetUtilisateurByFacebookIdAsync(
 			string __facebookId)
 		{
+			GestionCreationService.ServiceSoapMobile.GetUtilisateurByFacebookIdCompleted -= new EventHandler<GetUtilisateurByFacebookIdCompletedEventArgs>(GetUtilisateurByFacebookIdCompleted);
 			GestionCreationService.ServiceSoapMobile.GetUtilisateurByFacebookIdCompleted += new EventHandler<GetUtilisateurByFacebookIdCompletedEventArgs>(GetUtilisateurByFacebookIdCompleted);
-			GestionCreationService.ServiceSoapMobile.GetUtilisateurByFacebookIdAsync(__facebookId);
+			GestionCreationService.ServiceSoapMobile.GetUtilisateurByFacebookIdAsync(__facebookId, this);
 		}
 		
 		public void GetUtilisateurByFacebookIdCompleted(object sender, GetUtilisateurByFacebookIdCompletedEventArgs e)
 		{
+			if (e != null && e.UserState != this) return;
 			try
 			{
                 Utilisateur __utilisateur = null;
@@ -88,12 +94,14 @@ namespace BeldeLio.Data.Service.Utilisateurs
 
 		public void EnvoiEmailAsync(string __email)
 		{
+			GestionCreationService.ServiceSoapMobile.EnvoiEmailCompleted -= new EventHandler<EnvoiEmailCompletedEventArgs>(EnvoiEmailCompleted);
 			GestionCreationService.ServiceSoapMobile.EnvoiEmailCompleted += new EventHandler<EnvoiEmailCompletedEventArgs>(EnvoiEmailCompleted);
-			GestionCreationService.ServiceSoapMobile.EnvoiEmailAsync(__email);
+			GestionCreationService.ServiceSoapMobile.EnvoiEmailAsync(__email, this);
 		}
 		
 		public void EnvoiEmailCompleted(object sender, EnvoiEmailCompletedEventArgs e)
 		{
+			if (e != null && e.UserState != this) return;
 			try
 			{
 				bool __envoie = false;
@@ -127,12 +135,14 @@ namespace BeldeLio.Data.Service.Utilisateurs
 		public void SaveUtilisateurAsync(
 			Utilisateur __utilisateur)
 		{
+            GestionCreationService.ServiceSoapMobile.SaveUtilisateurCompleted -= new EventHandler<SaveUtilisateurCompletedEventArgs>(SaveUtilisateurCompleted);
             GestionCreationService.ServiceSoapMobile.SaveUtilisateurCompleted += new EventHandler<SaveUtilisateurCompletedEventArgs>(SaveUtilisateurCompleted);
-            GestionCreationService.ServiceSoapMobile.SaveUtilisateurAsync(__utilisateur, true);
+            GestionCreationService.ServiceSoapMobile.SaveUtilisateurAsync(__utilisateur, this);
 		}
 		
 		public void SaveUtilisateurCompleted(object sender, SaveUtilisateurCompletedEventArgs e)
 		{
+			if (e != null && e.UserState != this) return;
 			try
 			{
                 Utilisateur __utilisateurSauve = null;
@@ -162,12 +172,14 @@ namespace BeldeLio.Data.Service.Utilisateurs
 		public void CreationUtilisateurAsync(
 			Utilisateur __utilisateur)
 		{
+			GestionCreationService.ServiceSoapMobile.CreationUtilisateurCompleted -= new EventHandler<CreationUtilisateurCompletedEventArgs>(CreationUtilisateurCompleted);
 			GestionCreationService.ServiceSoapMobile.CreationUtilisateurCompleted += new EventHandler<CreationUtilisateurCompletedEventArgs>(CreationUtilisateurCompleted);
-			GestionCreationService.ServiceSoapMobile.CreationUtilisateurAsync(__utilisateur,  true);
+			GestionCreationService.ServiceSoapMobile.CreationUtilisateurAsync(__utilisateur, this);
 		}
 		
 		public void CreationUtilisateurCompleted(object sender, CreationUtilisateurCompletedEventArgs e)
 		{
+			if (e != null && e.UserState != this) return;
 			try
 			{
                 Utilisateur __utilisateurSauve = null;
@@ -197,12 +209,14 @@ namespace BeldeLio.Data.Service.Utilisateurs
 		public void DeleteUtilisateurAsync(
 			Utilisateur __utilisateur)
 		{
+			GestionCreationService.ServiceSoapMobile.DeleteUtilisateurCompleted -= new EventHandler<DeleteUtilisateurCompletedEventArgs>(DeleteUtilisateurCompleted);
 			GestionCreationService.ServiceSoapMobile.DeleteUtilisateurCompleted += new EventHandler<DeleteUtilisateurCompletedEventArgs>(DeleteUtilisateurCompleted);
-			GestionCreationService.ServiceSoapMobile.DeleteUtilisateurAsync(__utilisateur, true);
+			GestionCreationService.ServiceSoapMobile.DeleteUtilisateurAsync(__utilisateur, this);
 		}
 		
 		public void DeleteUtilisateurCompleted(object sender, DeleteUtilisateurCompletedEventArgs e)
 		{
+			if (e != null && e.UserState != this) return;
 			try
 			{
 				bool __succes = false;

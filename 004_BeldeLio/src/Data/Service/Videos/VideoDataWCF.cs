@@ -22,11 +22,14 @@ namespace BeldeLio.Data.Service.Videos
         {
             GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdCompleted -= new EventHandler<GetVideosByUtilisateurIdCompletedEventArgs>(GetVideosByUtilisateurIdCompleted);
             GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdCompleted += new EventHandler<GetVideosByUtilisateurIdCompletedEventArgs>(GetVideosByUtilisateurIdCompleted);
-            GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdAsync(__UtilisateurId);
+            GestionCreationService.ServiceSoapMobile.GetVideosByUtilisateurIdAsync(__UtilisateurId, this);
         }
 
         public void GetVideosByUtilisateurIdCompleted(object sender, GetVideosByUtilisateurIdCompletedEventArgs e)
         {
+            // Every wrapper listens on the one shared client: a reply to another wrapper's call
+            // (its user state) is left to that wrapper.
+            if (e != null && e.UserState != this) return;
             try
             {
                 List<Video> __videos = null;
@@ -63,12 +66,14 @@ namespace BeldeLio.Data.Service.Videos
         public void NombreVideosModifieAsync(
             int __utilisateurId, int __nombreVideos)
         {
+            GestionCreationService.ServiceSoapMobile.NombreVideosModifieCompleted -= new EventHandler<NombreVideosModifieCompletedEventArgs>(NombreVideosModifieCompleted);
             GestionCreationService.ServiceSoapMobile.NombreVideosModifieCompleted += new EventHandler<NombreVideosModifieCompletedEventArgs>(NombreVideosModifieCompleted);
-            GestionCreationService.ServiceSoapMobile.NombreVideosModifieAsync(__utilisateurId, __nombreVideos);
+            GestionCreationService.ServiceSoapMobile.NombreVideosModifieAsync(__utilisateurId, __nombreVideos, this);
         }
         
         public void NombreVideosModifieCompleted(object sender, NombreVideosModifieCompletedEventArgs e)
         {
+            if (e != null && e.UserState != this) return;
             try
             {
                 bool __succes = false;
@@ -98,12 +103,14 @@ namespace BeldeLio.Data.Service.Videos
         public void SaveVideoAsync(
             Video __video)
         {
+            GestionCreationService.ServiceSoapMobile.SaveVideoCompleted -= new EventHandler<SaveVideoCompletedEventArgs>(SaveVideoCompleted);
             GestionCreationService.ServiceSoapMobile.SaveVideoCompleted += new EventHandler<SaveVideoCompletedEventArgs>(SaveVideoCompleted);
-            GestionCreationService.ServiceSoapMobile.SaveVideoAsync(__video, true);
+            GestionCreationService.ServiceSoapMobile.SaveVideoAsync(__video, this);
         }
         
         public void SaveVideoCompleted(object sender, SaveVideoCompletedEventArgs e)
         {
+            if (e != null && e.UserState != this) return;
             try
             {
                 bool __succes = false;
@@ -133,12 +140,14 @@ namespace BeldeLio.Data.Service.Videos
         public void DeleteVideoAsync(
             Video __Video)
         {
+            GestionCreationService.ServiceSoapMobile.DeleteVideoCompleted -= new EventHandler<DeleteVideoCompletedEventArgs>(DeleteVideoCompleted);
             GestionCreationService.ServiceSoapMobile.DeleteVideoCompleted += new EventHandler<DeleteVideoCompletedEventArgs>(DeleteVideoCompleted);
-            GestionCreationService.ServiceSoapMobile.DeleteVideoAsync(__Video, true);
+            GestionCreationService.ServiceSoapMobile.DeleteVideoAsync(__Video, this);
         }
         
         public void DeleteVideoCompleted(object sender, DeleteVideoCompletedEventArgs e)
         {
+            if (e != null && e.UserState != this) return;
             try
             {
                 bool __succes = false;

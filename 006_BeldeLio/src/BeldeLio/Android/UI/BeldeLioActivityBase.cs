@@ -35,8 +35,8 @@ namespace BeldeLio.Android.UI
 		public event DOnMenuClick OnRechargementButtonClick;
 
 		/// <summary>
-		/// Cleared when the chosen menu entry is already displayed, so the drawer close skips
-		/// navigation; reset to true afterwards.
+		/// Cleared when the chosen menu entry is already displayed, so the drawer close (or, menu
+		/// not usable, OnClickMenu) is skipped; reset to true afterwards.
 		/// </summary>
 		private bool _flagChangerFragment = true;
 		private bool _flagChargementPage = true;
@@ -209,6 +209,7 @@ namespace BeldeLio.Android.UI
 							OnClickMenu();
 						}
 					}
+					_flagChangerFragment = true;
 		        }
 			}
 		}
@@ -233,16 +234,16 @@ namespace BeldeLio.Android.UI
 					{
 						OnDeconnexionButtonClick();
 					}
-					break;
+					return true;
 				case Resource.Id.action_rechargement:
 					if (OnRechargementButtonClick != null)
 					{
 						OnRechargementButtonClick();
 					}
-					break;
+					return true;
 			}
-			// In back-to-previous mode every item, including logout and reload, ends here and
-			// returns false, and the drawer toggle is skipped.
+			// In back-to-previous mode every other item ends here and returns false, and the
+			// drawer toggle is skipped.
 			if (FlagClickHomeRetourFenetrePrecedente)
 			{
 				if (OnClickHomeRetour != null)

@@ -95,15 +95,15 @@ namespace BeldeLio.Android.UI.Classes
         #region Texte
 
         /// <summary>
-        /// Reads the current size, so each call compounds the scale. Size 20 with base width 320
-        /// and screen width 640 gives 40.
+        /// Reads the current size in pixels, so each call compounds the scale. Size 20 with base
+        /// width 320 and screen width 640 gives 40 pixels.
         /// </summary>
         public static void Texte(EditText __editText)
         {
             decimal taille = (decimal)__editText.TextSize;
             float tailleTemp = (float)(taille / Constante.LARGEUR_ECRAN_DE_BASE * Constante.LARGEUR_ECRAN);
 
-            __editText.SetTextSize(ComplexUnitType.In, tailleTemp);
+            __editText.SetTextSize(ComplexUnitType.Px, tailleTemp);
         }
 
         public static void Texte(TextView __textView)
@@ -111,7 +111,7 @@ namespace BeldeLio.Android.UI.Classes
             decimal taille = (decimal)__textView.TextSize;
             float tailleTemp = (float)(taille / Constante.LARGEUR_ECRAN_DE_BASE * Constante.LARGEUR_ECRAN);
 
-            __textView.SetTextSize(ComplexUnitType.In, tailleTemp);
+            __textView.SetTextSize(ComplexUnitType.Px, tailleTemp);
         }
 
         /// <summary>

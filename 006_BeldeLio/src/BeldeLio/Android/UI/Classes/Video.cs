@@ -140,8 +140,9 @@ namespace BeldeLio.Android.UI.Classes
 
 			FlagThreadEnvoiVideosEnCours = true;
 			// The send runs on the caller's thread here, not on the BackgroundWorker, so the
-			// caller waits until the upload returns.
+			// caller waits until the upload returns, and the flag is cleared then.
 			TraitementEnvoi(false);
+			FlagThreadEnvoiVideosEnCours = false;
 		}
 
 		/// <summary>

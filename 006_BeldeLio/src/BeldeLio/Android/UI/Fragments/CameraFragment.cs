@@ -107,6 +107,7 @@ namespace BeldeLio.Android.UI.Fragments
 		  /// </summary>
 		  void InitialsationPreview()
 		  {
+			  _previewCameraAppli.OnSizeModified -= new EventHandler(_preview_OnSizeModified);
 			  _previewCameraAppli.OnSizeModified += new EventHandler(_preview_OnSizeModified);
 
 			  _previewCameraAppli.PreviewCamera = _cameraAppli;
@@ -396,6 +397,8 @@ namespace BeldeLio.Android.UI.Fragments
 			  {
 				  releaseMediaRecorder();
 
+				  // The next take counts down from 3 again.
+				  _chiffreDecompte = 3;
 				  _btnRecStop.Enabled = true;
 				  _btnRecStop.SetImageResource(Resource.Drawable.btn_rec_video);
 			  }
@@ -420,14 +423,14 @@ namespace BeldeLio.Android.UI.Fragments
 
 			  try
 			  {
-				  // 480p from the front camera is tried first, and 720p is used if that profile
+				  // 480p from the camera in use is tried first, and 720p is used if that profile
 				  // cannot be obtained or applied.
-				  profile = CamcorderProfile.Get(Camera.CameraInfo.CameraFacingFront, CamcorderQuality.Q480p); // Type de fichier
+				  profile = CamcorderProfile.Get(_cameraCurrentlyLocked, CamcorderQuality.Q480p); // Type de fichier
 				  _mediaRecorder.SetProfile(profile);
 			  }
 			  catch (System.Exception)
 			  {
-				  CamcorderProfile basicProfile = CamcorderProfile.Get(Camera.CameraInfo.CameraFacingFront, CamcorderQuality.Q720p);
+				  CamcorderProfile basicProfile = CamcorderProfile.Get(_cameraCurrentlyLocked, CamcorderQuality.Q720p);
 				  _mediaRecorder.SetProfile(basicProfile);
 			  }
 
@@ -460,7 +463,7 @@ namespace BeldeLio.Android.UI.Fragments
 			  {
 				  releaseMediaRecorder();
 			  }
-			  catch (System.IO.IOException)
+			  catch (Java.IO.IOException)
 			  {
 				  releaseMediaRecorder();
 			  }
@@ -512,7 +515,9 @@ namespace BeldeLio.Android.UI.Fragments
 				  }
 				  else
 				  {
-					  ArretEnregistrement();
+					  // The timer ticks on a pool thread; the take ends on the UI thread, as a tap on
+					  // stop does.
+					  ((Activity)(BeldeLioActivityBase)Activity).RunOnUiThread(ArretEnregistrement);
 				  }
 			  }
 		  }

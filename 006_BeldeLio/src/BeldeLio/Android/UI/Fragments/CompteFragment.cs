@@ -86,7 +86,10 @@ namespace BeldeLio.Android.UI.Fragments
             {
                 var menu = ((BeldeLioActivityBase)this.Activity);
                 menu.deconnexionButtonVisibility = true;
+                // Each resume subscribes again: removing first keeps one subscription.
+                menu.OnDeconnexionButtonClick -= Menu_On_ClickBoutonDeconnexion;
                 menu.OnDeconnexionButtonClick += Menu_On_ClickBoutonDeconnexion;
+                menu.OnClickMenu -= CompteFragment_OnClickMenu;
                 menu.OnClickMenu += CompteFragment_OnClickMenu;
             }
         }
@@ -230,6 +233,7 @@ namespace BeldeLio.Android.UI.Fragments
             }
             else
             {
+                _flagEnregistrerModification = false;
                 var menu = ((BeldeLioActivityBase)this.Activity);
                 menu.FlagMenuUtilisable = true;
 

@@ -233,11 +233,15 @@ namespace BeldeLio.Android.UI.Fragments
 
     public void Call(Xamarin.Facebook.Session session, SessionState state, Java.Lang.Exception exception)
     {
-      // Only an opened session goes on to the profile request. Opening, closed and failed states,
-      // and the exception argument, are ignored.
+      // Only an opened session goes on to the profile request. A failure with an exception is
+      // told to the user; opening and closed states are ignored.
       if (session.IsOpened)
       {
         Request.ExecuteMeRequestAsync(session, this);
+      }
+      else if (exception != null)
+      {
+        ShowAlert(StringsFr.PAS_DE_CONNEXION_PAR_FACEBOOK, true);
       }
     }
 
@@ -315,26 +319,36 @@ namespace BeldeLio.Android.UI.Fragments
           _utilisateurMetierSave.SaveUtilisateur(_utilisateurMobile);
         }
       }
+      else
+      {
+        // The lookup failed (an Exception, or no reply).
+        HideSpinner();
+        ShowAlert(StringsFr.PAS_DE_CONNEXION_PAR_FACEBOOK, true);
+      }
     }
     #endregion
 
     void utilisateurMetier_OnSaveUtilisateurAfterFacebookCompleted(object sender, EventArgs e)
     {
-      var _utilisateurMobile = sender as UtilisateurMobile;
-      if (_utilisateurMobile != null)
+      // Service completions may arrive off the UI thread, so the views are changed on it.
+      base.Activity.RunOnUiThread(() =>
       {
-        ContextApplication.IdUtilisateurEnCours = _utilisateurMobile.UtilisateurId;
-      }
+        var _utilisateurMobile = sender as UtilisateurMobile;
+        if (_utilisateurMobile != null)
+        {
+          ContextApplication.IdUtilisateurEnCours = _utilisateurMobile.UtilisateurId;
+        }
 
-      HideSpinner();
+        HideSpinner();
 
-      ShowAlert(BeldeLio.Core.Traductions.StringsFr.CONNEXION_FAITE, true);
+        ShowAlert(BeldeLio.Core.Traductions.StringsFr.CONNEXION_FAITE, true);
 
-      // Navigation waits until the user dismisses the confirmation alert.
-      this.OnAlertDismiss += () =>
-      {
-        ConnexionTerminee(ConnectedFrom.FacebookWithoutCreatingAccount);
-      };
+        // Navigation waits until the user dismisses the confirmation alert.
+        this.OnAlertDismiss += () =>
+        {
+          ConnexionTerminee(ConnectedFrom.FacebookWithoutCreatingAccount);
+        };
+      });
     }
 
     #region Facebook Create User
@@ -394,9 +408,9 @@ namespace BeldeLio.Android.UI.Fragments
     {
       this.ColorationChampsARemplir();
 
-      // If either field is blank, an invalid email gets its own message. Otherwise the generic
-      // correction message is shown.
-      if (string.IsNullOrWhiteSpace(_tbEmail.Text) || string.IsNullOrWhiteSpace(_tbMotDePasse.Text))
+      // If either field is blank or the email is invalid, an invalid email gets its own message.
+      // Otherwise the generic correction message is shown.
+      if (string.IsNullOrWhiteSpace(_tbEmail.Text) || string.IsNullOrWhiteSpace(_tbMotDePasse.Text) || !ValideurDeDonnees.Email(_tbEmail.Text))
       {
         if (!ValideurDeDonnees.Email(_tbEmail.Text))
           this.ShowAlert(StringsFr.ADRESSE_EMAIL_NON_VALIDE, true);
@@ -422,6 +436,10 @@ namespace BeldeLio.Android.UI.Fragments
 
         // The returned value is not used further. The result is handled in the completion event.
         utilisateur = utilisateurMetier.GetUtilisateurByEmailEtMdp(utilisateur);
+      }
+      else
+      {
+        ShowAlert(StringsFr.PAS_DE_CONNEXION_INTERNET, true);
       }
     }
 

@@ -149,8 +149,6 @@ namespace BeldeLio.Android.UI.Fragments
 			// Runs first so every field is recoloured even when a later check stops the
 			// submission; its return value is not used here.
 			ColorationChampsARemplir();
-			// Email validity is coloured but not checked here, so an invalid address still goes on
-			// to the server.
 			if(String.IsNullOrWhiteSpace(_tbNom.Text) || String.IsNullOrWhiteSpace(_tbPrenom.Text) || String.IsNullOrEmpty(_tbPassword1.Text))
 			{
 				ShowAlert(StringsFr.CORRECTION_SAISIE,true);
@@ -161,6 +159,11 @@ namespace BeldeLio.Android.UI.Fragments
 			if(_tbPassword2.Text!=_tbPassword1.Text)
 			{
 				ShowAlert(StringsFr.MOTS_DE_PASSE_NE_CORRESPONENT_PAS,true);
+				return;
+			}
+			if(!ValideurDeDonnees.Email(_tbEmail.Text))
+			{
+				ShowAlert(StringsFr.ADRESSE_EMAIL_NON_VALIDE,true);
 				return;
 			}
 			if(Outils.InternetEstDispo(Activity.BaseContext))
@@ -259,7 +262,9 @@ namespace BeldeLio.Android.UI.Fragments
 		void utilisateurMetier_OnCreationUtilisateurCompleted (object sender, EventArgs e)
 		{
 			// The completion event may arrive off the UI thread, so handling is moved onto it
-			// before touching views.
+			// before touching views; a screen left meanwhile has no activity any more.
+			if(this.Activity==null)
+				return;
 			this.Activity.RunOnUiThread(()=>RetourCreationSaveUtilisateur(sender,e));		
 		}	
 		

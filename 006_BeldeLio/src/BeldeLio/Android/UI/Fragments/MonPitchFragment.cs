@@ -261,8 +261,8 @@ namespace BeldeLio.Android.UI.Fragments
 
             // Each channel that reports back clears its own flag and calls Partage again, so the
             // next still-selected channel opens. The channels open one after another in Partage's
-            // order until no flag is left. PeNet uses StartActivity, so it never comes back here
-            // and its flag stays set.
+            // order until no flag is left. PeNet uses StartActivity, so it never comes back here:
+            // ShareOnPeNet clears its flag itself.
             switch (__typeOfResult)
             {
                 case TypeOfActivityResult.Facebook:
@@ -311,8 +311,9 @@ namespace BeldeLio.Android.UI.Fragments
                     // call must stay first.
                     _videoMobile.UtilisateurId = _utilisateurMobile.UtilisateurId;
 
-                    // The quota is checked both here and inside EnvoyerVideo.
-                    if (ContextMetier.NombreVideosEnvoyees < ContextMetier.NombreDeVideosEnregistrables)
+                    // The quota is checked both here and inside EnvoyerVideo; a video already sent
+                    // needs no new upload, so the quota does not stop its sharing.
+                    if (_videoMobile.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine || ContextMetier.NombreVideosEnvoyees < ContextMetier.NombreDeVideosEnregistrables)
                     {
                         // A video already marked as fully sent is not uploaded again. Its existing
                         // link is shared directly.
@@ -331,9 +332,11 @@ namespace BeldeLio.Android.UI.Fragments
                                 ShowAlert(StringsFr.PAS_DE_CONNEXION_INTERNET, true);
                         }
 
-                        // Reached whether the upload ran, was skipped because the video was
-                        // already sent, or failed because there was no connection.
-                        Partage();
+                        // The link exists only once the video is sent: the upload ran, or was
+                        // skipped because the video was already sent. Without a connection, or
+                        // after a failed upload, nothing is shared.
+                        if (_videoMobile.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine)
+                            Partage();
                     }
                     else
                         ShowAlert(string.Format(StringsFr.QUOTA_VIDEO_ENVOYEE_ATTEINT, ContextMetier.NombreDeVideosEnregistrables), true);
@@ -381,6 +384,10 @@ namespace BeldeLio.Android.UI.Fragments
         {
             if (CheckConnexionUtilisateur())
             {
+                // Nothing to copy without a video on this screen.
+                if (_videoMobile == null)
+                    return;
+
                 //copie le lien dans le press-papiers  
                 _flagCopierLien = true;
 
@@ -395,8 +402,9 @@ namespace BeldeLio.Android.UI.Fragments
                         ShowAlert(StringsFr.PAS_DE_CONNEXION_INTERNET, true);
                 }
 
-                //génération du lien 
-                Partage();
+                //génération du lien; only a sent video has one
+                if (_videoMobile.EtatVideo == EnumRetourEnvoiVideo.EnvoiTermine)
+                    Partage();
                 // Cleared here so a later click on Partager does not copy the link again instead
                 // of sharing.
                 _flagCopierLien = false;
@@ -627,10 +635,14 @@ namespace BeldeLio.Android.UI.Fragments
                 }
             }
 
-            // If no match was found, nothing was started, so no result will come back and the
-            // Facebook flag stays set.
+            // If no match was found, nothing was started and no result will come back: the
+            // Facebook flag is cleared, so the next Partager goes on with the other channels.
             if (!facebookStart)
+            {
+                _flagEnvoiFacebook = false;
+                ChangeBtnState();
                 ShowAlert(StringsFr.APPLICATION_FACEBOOK_NON_TROUVEE, true);
+            }
         }
 
         /// <summary>
@@ -671,9 +683,13 @@ namespace BeldeLio.Android.UI.Fragments
                 }
             }
 
-            // If no match was found, nothing was started and the Twitter flag stays set.
+            // If no match was found, nothing was started: the Twitter flag is cleared as well.
             if (!twitterStart)
+            {
+                _flagEnvoiTwitter = false;
+                ChangeBtnState();
                 ShowAlert(StringsFr.APPLICATION_TWITTER_NON_TROUVEE, true);
+            }
 
 
         }
@@ -687,6 +703,10 @@ namespace BeldeLio.Android.UI.Fragments
 
             var intentPeNet = new Intent(Intent.ActionView, uri);
             this.StartActivity(intentPeNet);
+            // No result comes back from StartActivity: the flag is cleared here, so the next
+            // Partager goes on with the other channels.
+            _flagEnvoiPeNet = false;
+            ChangeBtnState();
         }
 
         /// <summary>
@@ -850,10 +870,10 @@ namespace BeldeLio.Android.UI.Fragments
 
         private void FermetureProgressDialogDepartEtFin()
         {
-            // Both dialogs are hidden, because a failure can happen before or after the switch to
-            // the progress bar.
-            _mProgressDialogDepartEtFin.Hide();
-            _mProgressDialogProgress.Hide();
+            // Both dialogs are closed, because a failure can happen before or after the switch to
+            // the progress bar; each upload makes new ones.
+            _mProgressDialogDepartEtFin.Dismiss();
+            _mProgressDialogProgress.Dismiss();
 
             // These are reset so the next upload starts again with the spinner and switches to the
             // bar on its first byte event.

@@ -198,6 +198,7 @@ namespace BeldeLio.Android.UI.Fragments
                 bool __connexionOuverte = __utilisateurMetier2.EnvoiEmail(_tbEmail.Text);
                 if (__connexionOuverte == false)
                 {
+                    HideSpinner();
                     ShowAlert(StringsFr.ERREUR_SERVICE_WCF, true);
                     return;
                 }                
@@ -210,7 +211,10 @@ namespace BeldeLio.Android.UI.Fragments
 
         private void utilisateurMetier_OnEnvoiEmailCompleted(object sender, EventArgs e)
         {
-            // The completion may arrive off the UI thread, so the result is handled on it.
+            // The completion may arrive off the UI thread, so the result is handled on it; a
+            // screen left meanwhile has no activity any more.
+            if (Activity == null)
+                return;
             Activity.RunOnUiThread(() =>
             {
                 RetourEnvoiEmail(sender, e);

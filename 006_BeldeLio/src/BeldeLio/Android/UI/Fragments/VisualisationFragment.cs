@@ -357,12 +357,14 @@ namespace BeldeLio.Android.UI.Fragments
         /// <param name="__flagOui"></param>
         private void SelectionAlertBoutonSuppressionVideo(bool __flagOui)
         {
-            // FragmentAAfficher was set to this fragment's type in Initialisation, so this
-            // navigates to that type with the menu enabled again.
+            // The recording is deleted as the screen closes. A menu entry has set FragmentAAfficher
+            // to its page; back leaves it at this fragment's type (Initialisation), and goes to the
+            // camera. The menu is enabled again.
             if (__flagOui)
             {
+                _flagSupprimerVideo = true;
                 ((BeldeLioActivityBase)Activity).FlagMenuUtilisable = true;
-                ((BeldeLioActivityBase)Activity).Navigate(ContextApplication.FragmentAAfficher);
+                ((BeldeLioActivityBase)Activity).Navigate(ContextApplication.FragmentAAfficher == typeof(VisualisationFragment) ? typeof(CameraFragment) : ContextApplication.FragmentAAfficher);
             }
             else
             {
@@ -460,6 +462,7 @@ namespace BeldeLio.Android.UI.Fragments
             _btnRefaire.Click -= _btnRefaire_Click;
             ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(VisualisationFragment_OnClickBackButton);
             ((BeldeLioActivityBase)Activity).OnClickMenu -= new BeldeLioActivityBase.DOnClickMenu(VisualisationFragment_OnClickMenu);
+            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(VisualisationFragment_OnClickHomeRetour);
         }
 
         /// <summary>
@@ -481,7 +484,7 @@ namespace BeldeLio.Android.UI.Fragments
             {
                 _linearLayoutHaut = null;
             }
-            if (_frameLayoutCentral != null)
+            if (_linearLayoutBas != null)
             {
                 _linearLayoutBas = null;
             }
