@@ -155,12 +155,10 @@ namespace BeldeLio.VimeoAPI.Videos
                         byte[] buffer = new byte[bufferLength];
 
                         int count;
-                        int numeroBloc = 1;
 
                         // Each 10 KB block written triggers a progress report of the bytes written so far.
                         while ((count = reader.Read(buffer, 0, bufferLength)) > 0)
                         {
-                            numeroBloc++;
                             writer.Write(buffer, 0, count);
                             __nbrByteTransfere += count;
                             AvancementTransfert(__nbrByteTransfere);

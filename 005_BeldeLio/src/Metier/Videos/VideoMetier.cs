@@ -524,8 +524,9 @@ namespace BeldeLio.Metier.Videos
         #region Methodes Modification video
 
         /// <summary>
-        /// The flag is set before SaveVideo so that the completion handler sees it. An unsent video
-        /// is only saved locally, with no completion, so the flag is cleared once SaveVideo returns.
+        /// The flag is set only for a video not sent, which SaveVideo only stores locally and for
+        /// which no completion comes; it is cleared once SaveVideo returns, so a later save on this
+        /// object still marks the list for refresh.
         /// </summary>
         public void ModificationVideo(VideoMobile __videoMobile)
         {
