@@ -178,7 +178,7 @@ namespace BeldeLio.Data.Videos
         {
             using (IVideoDataSQLite videoDataLocal = FactoryDataSQLite.CreateVideoDataSQLite())
             {
-                    videoDataLocal.Save2(__videoMobile);
+                    videoDataLocal.SaveParUrlVimeo(__videoMobile);
             }
         }
         #endregion

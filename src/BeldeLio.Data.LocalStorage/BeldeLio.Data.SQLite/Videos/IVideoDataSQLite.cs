@@ -23,7 +23,7 @@ namespace BeldeLio.Data.SQLite.Videos
         /// <summary>
         /// Inserts a new video, updates it otherwise.
         /// </summary>
-        void Save2(VideoMobile __videoMobile);
+        void SaveParUrlVimeo(VideoMobile __videoMobile);
         void Delete(VideoMobile __videoMobile);
         void DeleteAllItems();
     }

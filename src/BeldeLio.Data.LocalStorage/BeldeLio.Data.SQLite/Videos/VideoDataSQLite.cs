@@ -39,7 +39,7 @@ namespace BeldeLio.Data.SQLite.Videos
         /// A video from the server (no local ID yet) takes the ID of the stored row with its UrlVimeo, so a
         /// reload of the list updates that row rather than adding it again.
         /// </summary>
-        public void Save2(VideoMobile __videoMobile)
+        public void SaveParUrlVimeo(VideoMobile __videoMobile)
         {
             string urlVimeo = __videoMobile.UrlVimeo;
             VideoMobile stockee = __videoMobile.ID == 0 && !string.IsNullOrEmpty(urlVimeo) ? _connexion.Table<VideoMobile>().Where(v => v.UrlVimeo == urlVimeo).FirstOrDefault() : null;
