@@ -1,4 +1,4 @@
-// Stand-in's server side of the contract in 004_BeldeLio/src/IServiceSOAPBeldeLio.cs: same name, actions and parameter names, synchronous.
+// Stand-in's server side of the contract in src/BeldeLio.Data.Service/IServiceSOAPBeldeLio.cs: same name, actions and parameter names, synchronous.
 using System.ServiceModel;
 
 using BeldeLio.SrvMetier.Core.Parametres;
