@@ -51,8 +51,7 @@ namespace BeldeLio.VimeoAPI.Videos
             {
                 if (_vimeoClient != null)
                 {
-                    VimeoClient.vimeo_videos_upload_getQuotaResponse quota;
-                    quota = _vimeoClient.vimeo_videos_upload_getQuota();
+                    VimeoClient.vimeo_videos_upload_getQuotaResponse quota = _vimeoClient.vimeo_videos_upload_getQuota();
                     if (!VideoVimeo._flagThreadDoitSArreter)
                     {
                         if (quota != null)
@@ -62,10 +61,9 @@ namespace BeldeLio.VimeoAPI.Videos
                             {
                                 if (!VideoVimeo._flagThreadDoitSArreter)
                                 {
-                                    Ticket ticket;
                                     // A streaming ticket gives an endpoint that takes the raw file
                                     // as a PUT body.
-                                    ticket = _vimeoClient.vimeo_videos_upload_getTicket(String.Empty, "streaming");
+                                    Ticket ticket = _vimeoClient.vimeo_videos_upload_getTicket(String.Empty, "streaming");
                                     if (ticket != null)
                                     {
                                         if (!VideoVimeo._flagThreadDoitSArreter)
@@ -180,7 +178,7 @@ namespace BeldeLio.VimeoAPI.Videos
                 request.Abort();
         }
 
-        private void UploadFichier2VersionPrecedente(Stream __streamVideo, string __uri, ref int __nbrByteTransfere)
+        private void UploadFichierVersionPrecedente(Stream __streamVideo, string __uri, ref int __nbrByteTransfere)
         {
             int totalByte = (int)__streamVideo.Length;
             byte[] videoEnByte = new byte[totalByte + 16];
