@@ -64,10 +64,10 @@ namespace BeldeLio.Data.Videos
                 __videoAConvertir.DateModification = __videoMobile.DateModification;
 				
 				// Récupération de l'utilisateur
-				IUtilisateurData iuse = FactoryData.CreateUtilisateurData();
+				IUtilisateurData iUtilisateurData = FactoryData.CreateUtilisateurData();
 				// Details come from the locally remembered user, then the id is replaced by the
 				// video's own UtilisateurId, so the other fields may belong to a different user.
-				UtilisateurMobile __utilisateur = iuse.GetUtilisateurSeSouvenir();
+				UtilisateurMobile __utilisateur = iUtilisateurData.GetUtilisateurSeSouvenir();
 				// A null result still converts to an empty Utilisateur, so the id assignment below
 				// can proceed.
 				Utilisateur __compte = ConvertisseursUtilisateurMobile.ConvertionUtilisateurMobileEnUtilisateur(__utilisateur);

@@ -162,10 +162,8 @@ namespace BeldeLio.Data.Videos
         /// </summary>
         public string SauvegardeVideoLocal(string __urlVideoTemporaire, string __urlDossierSauvegarde, string __extensionTypeVideo)
         {
-            string nomFichierVideo = string.Empty;
             _videoDataLocal = FactoryDataLocal.CreateVideoDataLocal();
-            nomFichierVideo = _videoDataLocal.Sauvegarde(__urlVideoTemporaire, __urlDossierSauvegarde, __extensionTypeVideo);
-            return nomFichierVideo;
+            return _videoDataLocal.Sauvegarde(__urlVideoTemporaire, __urlDossierSauvegarde, __extensionTypeVideo);
         }
 
         public VideoMobile SauvegardeImageLocal(VideoMobile __videoMobile, string __urlImage, string __urlDossierSauvegarde, string __extensionTypeImage)
