@@ -212,10 +212,9 @@ namespace BeldeLio.Metier.Videos
             {
                 // A null or empty server list adds nothing but still clears the refresh flag
                 // below.
-                List<VideoMobile> _listeVideosDistantes = __listeVideos;
-                if (_listeVideosDistantes != null && _listeVideosDistantes.Count > 0)
+                if (__listeVideos != null && __listeVideos.Count > 0)
                 {
-                    foreach (VideoMobile video in _listeVideosDistantes)
+                    foreach (VideoMobile video in __listeVideos)
                     {
                         VideoMobile _videoCourante = video;                        
                                                                       
@@ -387,8 +386,7 @@ namespace BeldeLio.Metier.Videos
                         SauvegardeVideoLocalAutourDuTransfert(__videoMobile, EnumRetourEnvoiVideo.VideoEnAttente);
 
                         // Envoi Vimeo.
-                        EnumRetourEnvoiVideo _etat = EnvoiVimeo(stream, ref __videoMobile);
-                        return _etat;
+                        return EnvoiVimeo(stream, ref __videoMobile);
                     }
                 }
                 else
@@ -552,9 +550,9 @@ namespace BeldeLio.Metier.Videos
         {
             bool supprimerVideo = false;
             // Instance.            
-            using (IVideoVimeo __data = FactoryVimeo.CreateVideoVimeo())
+            using (IVideoVimeo __videoVimeo = FactoryVimeo.CreateVideoVimeo())
             {
-                 supprimerVideo = __data.SupprimerVideo(__videoMobile.UrlVimeo);
+                 supprimerVideo = __videoVimeo.SupprimerVideo(__videoMobile.UrlVimeo);
             }
             if (supprimerVideo.Equals(true))
             {
