@@ -1,6 +1,6 @@
 // The device program: starts the app, then runs one command a line from stdin and prints the screen.
 //
-//   mono BeldeLio.Device.exe [path of BeldeLio.Android.UI.dll]   (default: 006_BeldeLio/bin/Debug/net48/ of the repo)
+//   mono BeldeLio.Device.exe [path of BeldeLio.Android.UI.dll]   (default: src/BeldeLio.Android.UI/bin/Debug/net48/ of the repo)
 //
 // Commands (one a line; empty lines and lines starting with # are skipped):
 //   tap <id> [n]          press the view with that id (the n-th one shown, for list rows; default 1)
@@ -52,7 +52,7 @@ namespace BeldeLio.Device
         {
             for (var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); folder != null; folder = folder.Parent)
             {
-                var path = Path.Combine(folder.FullName, "006_BeldeLio", "bin", "Debug", "net48", "BeldeLio.Android.UI.dll");
+                var path = Path.Combine(folder.FullName, "src", "BeldeLio.Android.UI", "bin", "Debug", "net48", "BeldeLio.Android.UI.dll");
                 if (File.Exists(path)) return path;
             }
             throw new FileNotFoundException("No app assembly: give the path of BeldeLio.Android.UI.dll");
