@@ -84,9 +84,9 @@ namespace BeldeLio.Android.UI.Classes
 		{
 			// Each helper creates its own IVideoMetier and disposes it when the block ends, so no
 			// business object is shared between calls or threads.
-			using (IVideoMetier videoM = FactoryMetier.CreateVideoMetier())
+			using (IVideoMetier videoMetier = FactoryMetier.CreateVideoMetier())
 			{
-				videoM.CreationDossier(ContextApplication.UrlDossierSauvegardeVideo);
+				videoMetier.CreationDossier(ContextApplication.UrlDossierSauvegardeVideo);
 			}
 		}
 

@@ -115,27 +115,27 @@ namespace BeldeLio.Android.UI.Fragments
 
             if(_txbEmail != null)
             {
-                _txbEmail.AfterTextChanged -= _txbEmail_AfterTextChanged;
+                _txbEmail.AfterTextChanged -= _txbChamp_AfterTextChanged;
             }
 
             if (_txbPrenom != null)
             {
-                _txbPrenom.AfterTextChanged -= _txbEmail_AfterTextChanged;
+                _txbPrenom.AfterTextChanged -= _txbChamp_AfterTextChanged;
             }
 
             if (_txbNom != null)
             {
-                _txbNom.AfterTextChanged -= _txbEmail_AfterTextChanged;
+                _txbNom.AfterTextChanged -= _txbChamp_AfterTextChanged;
             }
 
             if (_txbMdp != null)
             {
-                _txbMdp.AfterTextChanged -= _txbEmail_AfterTextChanged;
+                _txbMdp.AfterTextChanged -= _txbChamp_AfterTextChanged;
             }
 
             if (_txbConfirmationMdp != null)
             {
-                _txbConfirmationMdp.AfterTextChanged -= _txbEmail_AfterTextChanged;
+                _txbConfirmationMdp.AfterTextChanged -= _txbChamp_AfterTextChanged;
             }
 
             if (_txbConfirmationMdp != null)
@@ -182,11 +182,11 @@ namespace BeldeLio.Android.UI.Fragments
 
         private void AbonnementsEvenements()
         {
-            this._txbEmail.AfterTextChanged += _txbEmail_AfterTextChanged;
-            this._txbPrenom.AfterTextChanged += _txbEmail_AfterTextChanged;
-            this._txbNom.AfterTextChanged += _txbEmail_AfterTextChanged;
-            this._txbMdp.AfterTextChanged += _txbEmail_AfterTextChanged;
-            this._txbConfirmationMdp.AfterTextChanged += _txbEmail_AfterTextChanged;
+            this._txbEmail.AfterTextChanged += _txbChamp_AfterTextChanged;
+            this._txbPrenom.AfterTextChanged += _txbChamp_AfterTextChanged;
+            this._txbNom.AfterTextChanged += _txbChamp_AfterTextChanged;
+            this._txbMdp.AfterTextChanged += _txbChamp_AfterTextChanged;
+            this._txbConfirmationMdp.AfterTextChanged += _txbChamp_AfterTextChanged;
             this._txbConfirmationMdp.EditorAction += _txbConfirmationMdp_EditorAction;
         }
 
@@ -200,7 +200,7 @@ namespace BeldeLio.Android.UI.Fragments
             });
         }
 
-        private void _txbEmail_AfterTextChanged(object sender, AfterTextChangedEventArgs e)
+        private void _txbChamp_AfterTextChanged(object sender, AfterTextChangedEventArgs e)
         {
             if (this.ModificationEnCours())
             {

@@ -121,14 +121,14 @@ namespace BeldeLio.Android.UI.Fragments
         (this.Activity as BeldeLioActivityBase).ActionBar.SetIcon(Resource.Mipmap.Icone_de_retour_normal);
 
 
-        var activityZeP = this.Activity as BeldeLioActivityBase;
+        var beldeLioActivity = this.Activity as BeldeLioActivityBase;
         // Removing before adding leaves exactly one subscription if the fragment is attached more
         // than once.
-        activityZeP.OnClickHomeRetour -= ConnexionCompteFragment_OnClickHomeRetour;
-        activityZeP.OnClickHomeRetour += ConnexionCompteFragment_OnClickHomeRetour;
+        beldeLioActivity.OnClickHomeRetour -= ConnexionCompteFragment_OnClickHomeRetour;
+        beldeLioActivity.OnClickHomeRetour += ConnexionCompteFragment_OnClickHomeRetour;
 
-        activityZeP.OnClickBackButton -= ConnexionCompteFragment_OnClickBackButton;
-        activityZeP.OnClickBackButton += ConnexionCompteFragment_OnClickBackButton;
+        beldeLioActivity.OnClickBackButton -= ConnexionCompteFragment_OnClickBackButton;
+        beldeLioActivity.OnClickBackButton += ConnexionCompteFragment_OnClickBackButton;
       }
     }
 
@@ -568,7 +568,7 @@ namespace BeldeLio.Android.UI.Fragments
 
 
 
-    void bm()
+    void ConnexionBeldeLioTerminee()
     {
       ConnexionTerminee(ConnectedFrom.BeldeLioWithoutCreatingAccount);
     }

@@ -75,11 +75,11 @@ namespace BeldeLio.Android.UI.Fragments
 
                 ((BeldeLioActivityBase)Activity).ActionBar.SetIcon(Resource.Drawable.logo_essai_ai_beldelio);
 
-                ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(ConnexionCompteFragment_OnClickHomeRetour);
-                ((BeldeLioActivityBase)Activity).OnClickHomeRetour += new EventHandler(ConnexionCompteFragment_OnClickHomeRetour);
+                ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(MotDePasseOublieFragment_OnClickHomeRetour);
+                ((BeldeLioActivityBase)Activity).OnClickHomeRetour += new EventHandler(MotDePasseOublieFragment_OnClickHomeRetour);
 
-                ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(ConnexionCompteFragment_OnClickBackButton);
-                ((BeldeLioActivityBase)Activity).OnClickBackButton += new EventHandler(ConnexionCompteFragment_OnClickBackButton);
+                ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(MotDePasseOublieFragment_OnClickBackButton);
+                ((BeldeLioActivityBase)Activity).OnClickBackButton += new EventHandler(MotDePasseOublieFragment_OnClickBackButton);
             }
         }
 
@@ -90,26 +90,26 @@ namespace BeldeLio.Android.UI.Fragments
         {
             base.OnDetach();
 
-            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(ConnexionCompteFragment_OnClickHomeRetour);
-            ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(ConnexionCompteFragment_OnClickBackButton);
+            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(MotDePasseOublieFragment_OnClickHomeRetour);
+            ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(MotDePasseOublieFragment_OnClickBackButton);
         }
 
         /// <summary>
         /// Both handlers are removed before Finish, so a second event on the closing activity runs
         /// neither of them again.
         /// </summary>
-        void ConnexionCompteFragment_OnClickBackButton(object sender, EventArgs e)
+        void MotDePasseOublieFragment_OnClickBackButton(object sender, EventArgs e)
         {
-            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(ConnexionCompteFragment_OnClickHomeRetour);
-            ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(ConnexionCompteFragment_OnClickBackButton);
+            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(MotDePasseOublieFragment_OnClickHomeRetour);
+            ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(MotDePasseOublieFragment_OnClickBackButton);
 
             Activity.Finish();
         }
 
-        void ConnexionCompteFragment_OnClickHomeRetour(object sender, EventArgs e)
+        void MotDePasseOublieFragment_OnClickHomeRetour(object sender, EventArgs e)
         {
-            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(ConnexionCompteFragment_OnClickHomeRetour);
-            ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(ConnexionCompteFragment_OnClickBackButton);
+            ((BeldeLioActivityBase)Activity).OnClickHomeRetour -= new EventHandler(MotDePasseOublieFragment_OnClickHomeRetour);
+            ((BeldeLioActivityBase)Activity).OnClickBackButton -= new EventHandler(MotDePasseOublieFragment_OnClickBackButton);
 
             Activity.Finish();
         }
@@ -192,10 +192,10 @@ namespace BeldeLio.Android.UI.Fragments
 
                 // A new business object is created for every request. Its completion handler is
                 // attached before EnvoiEmail is called, so a fast reply is not missed.
-                IUtilisateurMetier __utilisateurMetier2 = BeldeLio.Metier.FactoryMetier.CreateUtilisateurMetier();
-                __utilisateurMetier2.OnEnvoiEmailCompleted += utilisateurMetier_OnEnvoiEmailCompleted;
+                IUtilisateurMetier __utilisateurMetier = BeldeLio.Metier.FactoryMetier.CreateUtilisateurMetier();
+                __utilisateurMetier.OnEnvoiEmailCompleted += utilisateurMetier_OnEnvoiEmailCompleted;
                 // A false return means the request could not be started.
-                bool __connexionOuverte = __utilisateurMetier2.EnvoiEmail(_tbEmail.Text);
+                bool __connexionOuverte = __utilisateurMetier.EnvoiEmail(_tbEmail.Text);
                 if (__connexionOuverte == false)
                 {
                     HideSpinner();

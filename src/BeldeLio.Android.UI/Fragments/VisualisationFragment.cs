@@ -243,11 +243,11 @@ namespace BeldeLio.Android.UI.Fragments
             // The dialog cannot be cancelled, so the user must answer yes or no.
             _alert = new AlertDialog.Builder(Activity);
             _alert.SetMessage(StringsFr.REFAIRE_VIDEO);
-            _alert.SetPositiveButton(StringsFr.OUI, (param0, param1) =>
+            _alert.SetPositiveButton(StringsFr.OUI, (senderAlert, args) =>
             {
                 SelectionAlertBoutonRefaireVideo(true);
             });
-            _alert.SetNegativeButton(StringsFr.NON, (param0, param1) =>
+            _alert.SetNegativeButton(StringsFr.NON, (senderAlert, args) =>
             {
                 SelectionAlertBoutonRefaireVideo(false);
             });
@@ -338,11 +338,11 @@ namespace BeldeLio.Android.UI.Fragments
         {
             _alert = new AlertDialog.Builder(Activity);
             _alert.SetMessage(StringsFr.SUPPRESSION_VIDEO_SORTIE_FENETRE);
-            _alert.SetPositiveButton(StringsFr.OUI, (param0, param1) =>
+            _alert.SetPositiveButton(StringsFr.OUI, (senderAlert, args) =>
             {
                 SelectionAlertBoutonSuppressionVideo(true);
             });
-            _alert.SetNegativeButton(StringsFr.NON, (param0, param1) =>
+            _alert.SetNegativeButton(StringsFr.NON, (senderAlert, args) =>
             {
                 SelectionAlertBoutonSuppressionVideo(false);
             });
