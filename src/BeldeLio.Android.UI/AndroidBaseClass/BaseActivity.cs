@@ -60,8 +60,7 @@ namespace AndroidBaseClass
 		/// </summary>
 		protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
 		{
-			var fragments = new List<Android.Support.V4.App.Fragment>();
-			fragments = SupportFragmentManager.Fragments.ToList();
+			var fragments = SupportFragmentManager.Fragments.ToList();
 			foreach (var fragment in fragments)
 			{
 				// The support manager list can hold null entries for removed fragments.

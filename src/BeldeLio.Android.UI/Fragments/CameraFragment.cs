@@ -50,12 +50,12 @@ namespace BeldeLio.Android.UI.Fragments
 		  int _numberOfCameras;
 		  int _cameraCurrentlyLocked;
 		  int _defaultCameraId;
-		  int _chiffreDecompte = 3;
+		  int _chiffreDecompte = ContextApplication.TempsDecompteEnregistrement;
 		  /// <summary>
 		  /// Seconds left on the recording clock; counts down once per second and is reset to 42
 		  /// when recording stops.
 		  /// </summary>
-		  int _tempsEcoule = 42;
+		  int _tempsEcoule = ContextApplication.TempsMaximumEnregistrement;
 
 		  bool _flagEnregistrementLance = false;
 		  bool _decompteLance = false;
@@ -273,7 +273,7 @@ namespace BeldeLio.Android.UI.Fragments
 				  }
 				  else
 				  {
-					  AlertDialog.Builder alert = new AlertDialog.Builder((Context)((BeldeLioActivityBase)Activity));
+					  AlertDialog.Builder alert = new AlertDialog.Builder(Activity);
 					  alert.SetMessage(StringsFr.PAS_ASSEZ_PLACE_SUR_DISQUE);
 					  alert.SetPositiveButton(StringsFr.OK, (senderAlert, args) => { return; });
 					  alert.SetCancelable(true);
@@ -371,7 +371,7 @@ namespace BeldeLio.Android.UI.Fragments
 
 		  private void FormatageTemspEcoule(int __secondesAFormater)
 		  {
-			  ((Activity)(BeldeLioActivityBase)Activity).RunOnUiThread(() =>
+			  Activity.RunOnUiThread(() =>
 			  {
 				  // The elapsed timer fires on a pool thread, so the label is updated on the UI
 				  // thread.
@@ -391,14 +391,14 @@ namespace BeldeLio.Android.UI.Fragments
 
 				  FlagEnregistrementLance = true;
 
-				  LancementTimer(42);
+				  LancementTimer(ContextApplication.TempsMaximumEnregistrement);
 			  }
 			  else
 			  {
 				  releaseMediaRecorder();
 
 				  // The next take counts down from 3 again.
-				  _chiffreDecompte = 3;
+				  _chiffreDecompte = ContextApplication.TempsDecompteEnregistrement;
 				  _btnRecStop.Enabled = true;
 				  _btnRecStop.SetImageResource(Resource.Drawable.btn_rec_video);
 			  }
@@ -437,7 +437,7 @@ namespace BeldeLio.Android.UI.Fragments
 			  // Débit d'encodage vidéo en bits par seconde
 			  _mediaRecorder.SetVideoEncodingBitRate(3000000);
 			  // 42000 ms matches the 42-second on-screen countdown.
-			  _mediaRecorder.SetMaxDuration(42000); // Temps en Millisecondes
+			  _mediaRecorder.SetMaxDuration(ContextApplication.TempsMaximumEnregistrement * 1000); // Temps en Millisecondes
 			  _mediaRecorder.Info += new EventHandler<MediaRecorder.InfoEventArgs>(InfoMediaRecorderEvent);
 
 			  ContextApplication.AbsoluteStringUrlElementsLocaux = ContextApplication.UrlDossierSauvegardeVideo + ("IdUt_" + ContextApplication.IdUtilisateurEnCours + "_" + System.Guid.NewGuid().ToString().Substring(0, 8) + "_" + System.DateTime.Now.ToLongTimeString()).Replace(":", "_");
@@ -472,7 +472,7 @@ namespace BeldeLio.Android.UI.Fragments
 
 		  static string GetOutputMediaFilePath()
 		  {
-			  Java.IO.File mediaStorageDir = new Java.IO.File(global::Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "BeldeLio");
+			  Java.IO.File mediaStorageDir = new Java.IO.File(global::Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, ContextApplication.NomDossierApplication);
 
 			  // A null is returned when the folder cannot be created; the video path then becomes
 			  // only the extension.
@@ -517,7 +517,7 @@ namespace BeldeLio.Android.UI.Fragments
 				  {
 					  // The timer ticks on a pool thread; the take ends on the UI thread, as a tap on
 					  // stop does.
-					  ((Activity)(BeldeLioActivityBase)Activity).RunOnUiThread(ArretEnregistrement);
+					  Activity.RunOnUiThread(ArretEnregistrement);
 				  }
 			  }
 		  }
@@ -537,7 +537,7 @@ namespace BeldeLio.Android.UI.Fragments
 
 		  void ArretEnregistrement()
 		  {
-			  ((Activity)(BeldeLioActivityBase)Activity).RunOnUiThread(() =>
+			  Activity.RunOnUiThread(() =>
 			  {
 				  Activity.ActionBar.SetHomeButtonEnabled(true);
 			  });
@@ -545,7 +545,7 @@ namespace BeldeLio.Android.UI.Fragments
 			  if (_decompteLance)
 			  {
 				  _decompteLance = false;
-				  _chiffreDecompte = 3;
+				  _chiffreDecompte = ContextApplication.TempsDecompteEnregistrement;
 				  _imageChiffreImpair.Visibility = ViewStates.Invisible;
 				  _imageChiffrePair.Visibility = ViewStates.Invisible;
 				  // The button stays disabled until the current fade-in ends, then the animation
@@ -566,8 +566,8 @@ namespace BeldeLio.Android.UI.Fragments
 
 				  // The clock is reset before leaving so the next take starts again from 42
 				  // seconds.
-				  _tempsEcoule = 42;
-				  FormatageTemspEcoule(42);
+				  _tempsEcoule = ContextApplication.TempsMaximumEnregistrement;
+				  FormatageTemspEcoule(ContextApplication.TempsMaximumEnregistrement);
 
 				  AffichageFenetreVisualisation();
 			  }

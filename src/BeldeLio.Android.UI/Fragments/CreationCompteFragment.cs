@@ -96,7 +96,7 @@ namespace BeldeLio.Android.UI.Fragments
 				((BeldeLioActivityBase)Activity).FlagMenuUtilisable=false;
 				((BeldeLioActivityBase)Activity).FlagClickHomeRetourFenetrePrecedente=true;
 			
-				((global::Android.App.Activity)(BeldeLioActivityBase)Activity).ActionBar.SetIcon (Resource.Drawable.arroweback);
+				Activity.ActionBar.SetIcon (Resource.Drawable.arroweback);
 				((BeldeLioActivityBase)Activity).OnClickHomeRetour-=CreationCompteFragment_OnClickHomeRetour;
 				((BeldeLioActivityBase)Activity).OnClickHomeRetour+=CreationCompteFragment_OnClickHomeRetour;//Click lié à la flèche retour
 			
@@ -193,7 +193,7 @@ namespace BeldeLio.Android.UI.Fragments
 			bool __valide=true;
 			// Translucent red (alpha 85 of 255) marks a field that still needs input; white resets
 			// it.
-			Color __pasRemplie=global::Android.Graphics.Color.Argb((int)85,(int)255,(int)0,(int)0);
+			Color __pasRemplie=global::Android.Graphics.Color.Argb(85,255,0,0);
 			Color __normal=global::Android.Graphics.Color.White;
 		
 			if(!ValideurDeDonnees.Email(_tbEmail.Text))

@@ -194,8 +194,6 @@ namespace BeldeLio.Android.UI.Fragments
 			videoConnect.OnGetVideos-=Video_OnGetVideos;
 			videoConnect.OnGetVideos+=Video_OnGetVideos;
 			
-			Int64 IdUtilisateur=ContextApplication.IdUtilisateurEnCours;
-			
 			Outils.InternetEstDispo(Activity.BaseContext);
 
 			List<VideoMobile> listeVideoMobile=videoConnect.GetVideos();
@@ -228,7 +226,7 @@ namespace BeldeLio.Android.UI.Fragments
 
 		void Video_OnGetVideos (object sender, EventArgs e)
 		{
-			((global::Android.App.Activity)(BeldeLioActivityBase)Activity).RunOnUiThread(()=>RetourGetVideos(sender,e));
+			Activity.RunOnUiThread(()=>RetourGetVideos(sender,e));
 		}
 		void RetourGetVideos (object sender, EventArgs e)
 		{
@@ -269,7 +267,7 @@ namespace BeldeLio.Android.UI.Fragments
 		{
 			_btnNouveauPitch.Visibility=ViewStates.Visible;
 			_lsvMesPitchs.Visibility=ViewStates.Gone;
-			AlertDialog.Builder builder=new AlertDialog.Builder((BeldeLioActivityBase)Activity);
+			AlertDialog.Builder builder=new AlertDialog.Builder(Activity);
 			builder.SetMessage(StringsFr.PAS_DE_PITCHS);
 			// The dialog only informs; the button has no action.
 			builder.SetPositiveButton(StringsFr.OUI,delegate
@@ -282,7 +280,7 @@ namespace BeldeLio.Android.UI.Fragments
 		}	
 		void AffichageMessageSuppressionVideo(VideoMobile __videoASupprimer)
 		{
-			AlertDialog.Builder builder=new AlertDialog.Builder((BeldeLioActivityBase)Activity);
+			AlertDialog.Builder builder=new AlertDialog.Builder(Activity);
 			builder.SetMessage(StringsFr.SUPPRIMER_VIDEO);
 			builder.SetPositiveButton(StringsFr.OUI,delegate
 				{

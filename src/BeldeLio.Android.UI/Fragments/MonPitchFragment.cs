@@ -95,15 +95,13 @@ namespace BeldeLio.Android.UI.Fragments
 
             // insertion de l'animation uniquement affichage de la page
 
-            int nbr = 1000;
-
             // On every resume the share bar jumps right within 10 ms, then its end handler scrolls
             // it back to 0 over 1500 ms. This shows the user that the row scrolls.
-            ObjectAnimator animation3 = ObjectAnimator.OfInt(_scrollViewBtnsPartage, "scrollX", nbr);
+            ObjectAnimator animation = ObjectAnimator.OfInt(_scrollViewBtnsPartage, "scrollX", 1000);
 
             AnimatorSet sequence = new AnimatorSet();
             sequence.SetDuration(10);
-            sequence.Play(animation3);
+            sequence.Play(animation);
             sequence.AnimationEnd += Animators_AnimationEnd;
             sequence.Start();
         }
@@ -113,13 +111,11 @@ namespace BeldeLio.Android.UI.Fragments
         /// </summary>
         private void Animators_AnimationEnd(object sender, EventArgs e)
         {
-            int nbr = 0;
-
-            ObjectAnimator animation3 = ObjectAnimator.OfInt(_scrollViewBtnsPartage, "scrollX", nbr);
+            ObjectAnimator animation = ObjectAnimator.OfInt(_scrollViewBtnsPartage, "scrollX", 0);
 
             AnimatorSet sequence = new AnimatorSet();
             sequence.SetDuration(1500);
-            sequence.Play(animation3);
+            sequence.Play(animation);
             sequence.Start();
         }
 
@@ -180,7 +176,7 @@ namespace BeldeLio.Android.UI.Fragments
             _lblNbrCharacteresRestant.Visibility = ViewStates.Invisible;
             // The counter shows used/maximum. For a 37-character description it reads "37/140".
             // The limit 140 matches the length filter of the edit popup.
-            _lblNbrCharacteresRestant.Text = string.Format("{0}/{1}", _txvDescription.Text.Length, 140);
+            _lblNbrCharacteresRestant.Text = string.Format("{0}/{1}", _txvDescription.Text.Length, ContextApplication.NombreCharacteresDescriptionPitch);
 
 
              // initialisation du click des boutons 
@@ -992,14 +988,13 @@ namespace BeldeLio.Android.UI.Fragments
              var nbcharrestants = __view.FindViewById<global::Android.Widget.TextView>(Resource.Id.nbcharrestants);
 
             //Parametrage de la textEdit description
-            tbdescriptionPopup.SetFilters(new IInputFilter[] { new global::Android.Text.InputFilterLengthFilter(140) });
+            tbdescriptionPopup.SetFilters(new IInputFilter[] { new global::Android.Text.InputFilterLengthFilter(ContextApplication.NombreCharacteresDescriptionPitch) });
             tbdescriptionPopup.Text = _videoMobile.Commentaire;
 
-            nbcharrestants.Text = string.Format("{0}/{1}", tbdescriptionPopup.Text.Length, 140);
+            nbcharrestants.Text = string.Format("{0}/{1}", tbdescriptionPopup.Text.Length, ContextApplication.NombreCharacteresDescriptionPitch);
             tbdescriptionPopup.TextChanged += delegate(object textsender, global::Android.Text.TextChangedEventArgs texte)
                 {
-                    int valeurmaxcarac = 140;
-                    nbcharrestants.Text = string.Format("{0}/{1}", tbdescriptionPopup.Text.Length, valeurmaxcarac);
+                    nbcharrestants.Text = string.Format("{0}/{1}", tbdescriptionPopup.Text.Length, ContextApplication.NombreCharacteresDescriptionPitch);
 
                 };
 
